@@ -1,0 +1,8 @@
+using UnityEngine;
+/// <summary>
+/// Energy ball turret type with no behaviour beyond Building.
+/// </summary>
+public class EnergyBallTurret : Building
+{
+	
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ForwardBaseCanvas : MonoBehaviour {
+	void Start () {
+	}
+
+	void Update () {
+	}
+}

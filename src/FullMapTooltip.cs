@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class FullMapTooltip : MenuModule {
+
+	void Start(){
+	}
+
+	void Update(){
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class GreenCircle : MonoBehaviour {
+
+	void Update () {
+		if(SPDatabase.current.currentSkills.Count>0){
+			Destroy(gameObject);
+		}
+	}
+}

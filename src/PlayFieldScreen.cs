@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PlayFieldScreen : MonoBehaviour 
+{
+	public static PlayFieldScreen current;
+
+	void Awake ()
+	{
+		current = this;
+	}
+}

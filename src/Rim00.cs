@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses MenuAnimations behaviour without changes.
+/// </summary>
+public class Rim00 : MenuAnimations
+{
+
+}

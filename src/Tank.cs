@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to Unit.
+/// </summary>
+public class Tank : Unit {
+
+}

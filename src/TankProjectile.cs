@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Same behaviour as Projectile.
+/// </summary>
+public class TankProjectile : Projectile {
+}
