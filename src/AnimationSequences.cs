@@ -136,6 +136,7 @@ public class AnimationSequences : MonoBehaviour {
 
 		// The game starts only after the whole teardown has been awaited.
 		SPDatabase.current.StartGame();
+		StartScreenRef.current.StartGame();
 	}
 	/// <summary>
 	/// Fades the material from black to the target colour over about one second of unscaled time; t

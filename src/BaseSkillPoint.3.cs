@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Xml.Serialization;
 
 public partial class BaseSkillPoint {
-	public Modifier[] mods;
-
 	/// <summary>
 	/// Converts a fraction to percent text with two decimals and drops the sign, e.g. 0.15 gives
 	/// "15.00%" and -0.2 gives "20.00%". Callers must say the direction in the wording.

@@ -110,7 +110,7 @@ public class DialogueSystem : MonoBehaviour
     public int destroyedBase, destroyedBaseObjAmount = 1;  
     public int destroyedBoss, destroyedBossObjAmount = 1;
     /// <summary>
-    /// Also replaced with 9 slots in Awake. Other objects set the Recon, Escort, StartTheClock and
+    /// Also replaced with 9 slots in Awake. Other objects set the Collect_Zone, Escort, Obelisk and
     /// similar flags; ObjectiveUpdate only reads those.
     /// </summary>
     public bool[] currentWinCondition;
@@ -451,7 +451,7 @@ public class DialogueSystem : MonoBehaviour
 
         activatedObjs[((int)somet)] = true;
 
-        if (activatedObjs[((int)WinCondition.ObjectiveStation)] || SPDatabase.current.currentMission == CampainMission.Space_AssaultMission || SPDatabase.current.currentMission == CampainMission.Super_Unit)     //Display objective update for spaceCAH and Destroy 5 towers
+        if (activatedObjs[((int)WinCondition.Kill_X_Stations)] || SPDatabase.current.currentMission == CampainMission.Space_AssaultMission || SPDatabase.current.currentMission == CampainMission.Super_Unit)     //Display objective update for spaceCAH and Destroy 5 towers
         {
             // With 5 towers needed and 2 destroyed this reads "Destroy 3 more Towers."
             if (destroyedStationObjAmount > destroyedStation)   //towers remain
@@ -459,10 +459,10 @@ public class DialogueSystem : MonoBehaviour
 				if(SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Space_AssaultMission || SPDatabase.current.currentMission == CampainMission.Super_Unit) { objText += "\n<color=lime>Primary Objective:</color> "; }
 				objText += "\nDestroy " + (destroyedStationObjAmount - destroyedStation) + " more Towers.";
             }
-            else if (activatedObjs[((int)WinCondition.ObjectiveStation)])
+            else if (activatedObjs[((int)WinCondition.Kill_X_Stations)])
             {
                 objText += "\nDestroy Stations objective complete";
-                currentWinCondition[((int)WinCondition.ObjectiveStation)] = true;
+                currentWinCondition[((int)WinCondition.Kill_X_Stations)] = true;
                 // This repeats on every call after completion. The block below adds the dialogue
                 // and clip only once.
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission)
@@ -502,7 +502,7 @@ public class DialogueSystem : MonoBehaviour
                 }
             }
         }
-        if ((activatedObjs[((int)WinCondition.ObjectiveBase)]) || SPDatabase.current.currentMission == CampainMission.Kill_Base)
+        if ((activatedObjs[((int)WinCondition.Kill_Base)]) || SPDatabase.current.currentMission == CampainMission.Kill_Base)
         {
             // With the default of 1 base needed and none destroyed this reads "Destroy 1 more
             // enemy bases."
@@ -514,7 +514,7 @@ public class DialogueSystem : MonoBehaviour
             else
             {
                 objText += "\nDestroy bases objective complete";
-                currentWinCondition[((int)WinCondition.ObjectiveBase)] = true;
+                currentWinCondition[((int)WinCondition.Kill_Base)] = true;
                 // From here on, every call after completion sets won again and re-requests the
                 // clip, subject to PlaySmallClip's dialogue and cooldown gates.
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Kill_Base)
@@ -525,7 +525,7 @@ public class DialogueSystem : MonoBehaviour
                 }
             }
         }
-        if (activatedObjs[((int)WinCondition.ObjectiveBoss)] || SPDatabase.current.currentMission == CampainMission.Kill_Boss)
+        if (activatedObjs[((int)WinCondition.Kill_Boss)] || SPDatabase.current.currentMission == CampainMission.Kill_Boss)
         {
             if (destroyedBossObjAmount > destroyedBoss)   //Boss and minions remain
             {
@@ -535,7 +535,7 @@ public class DialogueSystem : MonoBehaviour
             else
             {
                 objText += "\nDestroy bosses objective complete";
-                currentWinCondition[((int)WinCondition.ObjectiveBoss)] = true;
+                currentWinCondition[((int)WinCondition.Kill_Boss)] = true;
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Kill_Boss)
                 {
                     won = true;
@@ -547,7 +547,7 @@ public class DialogueSystem : MonoBehaviour
         //objectives coming from level generator
         if (GameManager.current.missionPresets[2] || SPDatabase.current.currentMission == CampainMission.Space_Mission)
         {
-            if (!currentWinCondition[(int)WinCondition.Recon])
+            if (!currentWinCondition[(int)WinCondition.Collect_Zone])
             {
                 if (SPDatabase.current.currentMission == CampainMission.Space_Mission)
                 { objText += "\n<color=lime>Primary Objective:</color> "; }
@@ -555,7 +555,7 @@ public class DialogueSystem : MonoBehaviour
                 // least 3 more".
                 objText += "\nInvestigate target zones\nAt least " + (DialogueSystem.current.collectZoneCount - 1 - DialogueSystem.current.collectedZone) + " more";
             }
-            else if (currentWinCondition[(int)WinCondition.Recon])
+            else if (currentWinCondition[(int)WinCondition.Collect_Zone])
             {
                 objText += "\nRecon objective complete";
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Space_Mission)
@@ -586,7 +586,7 @@ public class DialogueSystem : MonoBehaviour
         }
         if (GameManager.current.missionPresets[3] || SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
         {
-            if (!currentWinCondition[(int)WinCondition.StartTheClock])
+            if (!currentWinCondition[(int)WinCondition.Obelisk])
             {
                 if (SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
                 { objText += "\n<color=lime>Primary Objective:</color> "; }
@@ -594,7 +594,7 @@ public class DialogueSystem : MonoBehaviour
                 // reads "destory 7 more units".
                 objText += "\ndestory " + (Obelisk.current.killThreshold - deathCount +1) + " more units";
             }
-            else if (currentWinCondition[(int)WinCondition.StartTheClock])
+            else if (currentWinCondition[(int)WinCondition.Obelisk])
             {
                 objText += "\nObelisk Activated";
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
@@ -630,13 +630,13 @@ public class DialogueSystem : MonoBehaviour
         }
         if (GameManager.current.missionPresets[9] || SPDatabase.current.currentMission == CampainMission.Sand_SupplyTruck)
         {
-            if (!currentWinCondition[(int)WinCondition.SupplyTruckObjective])
+            if (!currentWinCondition[(int)WinCondition.Kill_SupplyTruck])
             {
 				if(SPDatabase.current.currentMission == CampainMission.Sand_SupplyTruck) { objText += "\n<color=lime>Primary Objective:</color> "; }
                 // With 4 trucks deployed and 1 killed this reads "Destory 3 more supply vehicle".
                 objText += "\nDestory " + (supplyTruckDeployed - supplyTruckKilled).ToString() + " more supply vehicle";
             }
-            else if (currentWinCondition[(int)WinCondition.SupplyTruckObjective])
+            else if (currentWinCondition[(int)WinCondition.Kill_SupplyTruck])
             {
                 objText += "\nSupply Chain disrupted.";
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_SupplyTruck)
@@ -649,12 +649,12 @@ public class DialogueSystem : MonoBehaviour
         }
         if (GameManager.current.missionPresets[10] || SPDatabase.current.currentMission == CampainMission.Sand_Survial)
         {
-            if (!currentWinCondition[(int)WinCondition.SurvivalObjective])
+            if (!currentWinCondition[(int)WinCondition.Survival])
             {
 				if(SPDatabase.current.currentMission == CampainMission.Sand_Survial) { objText += "\n<color=lime>Primary Objective:</color> "; }
                 objText += "\nSurvive!";
             }
-            else if (currentWinCondition[(int)WinCondition.SurvivalObjective])
+            else if (currentWinCondition[(int)WinCondition.Survival])
             {
                 objText += "\nSurvived onslaught.";
                 if (SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_Survial)
@@ -685,7 +685,7 @@ public class DialogueSystem : MonoBehaviour
         deathCount++;
         if (GameManager.current.missionPresets[3] || SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
         {
-            if (!DialogueSystem.current.currentWinCondition[(int)WinCondition.StartTheClock])
+            if (!DialogueSystem.current.currentWinCondition[(int)WinCondition.Obelisk])
             {
                 DialogueSystem.current.ObjectiveUpdate(WinCondition.Escort);
             }

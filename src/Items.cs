@@ -46,6 +46,13 @@ public class Modifier
         modTrait = traits;
     }
 
+    // A trait named alone is switched on; ItemCompile reads a modifier as a bool only when modTrait is set.
+    public Modifier(Mod_Subclass_Bool mod)
+    {
+        modBool = mod;
+        modTrait = true;
+    }
+
     /// <summary>
     /// modSprite is set to true only by the two icon constructors, marking that icon holds a chosen
     /// image.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Multiplay;
 
 /// <summary>
 /// Binds the scene's bases to the static references before any other script reads them.

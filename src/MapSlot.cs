@@ -108,12 +108,15 @@ public class MapSlot : MonoBehaviour {
 		else if(confirming == true){
 			confirming = false;
 			OutofLevelCanvas.current.selectPanel.SetActive(false);
-			// The map is compiled before its values, bools and presets are copied into
-			// GameManager.
+			// The map is compiled before its values, bools, presets and reward boosts are copied
+			// into GameManager.
 			thisMap.MapCompile();
 			GameManager.current.mapValues = thisMap.mapValues;
 			GameManager.current.mapBools = thisMap.mapBools;
 			GameManager.current.missionPresets = thisMap.missionPresets;
+			GameManager.current.totalRarityMod = thisMap.totalRarityMod;
+			GameManager.current.totalQuantityMod = thisMap.totalQuantityMod;
+			GameManager.current.totalCommandMod = thisMap.totalCommandMod;
 			SPDatabase.current.dangerLevel = thisMap.threatLevel;
 			if(campain == true){
 				SPDatabase.current.currentMission = thisMap.campain;

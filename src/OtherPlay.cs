@@ -24,7 +24,7 @@ public class OtherPlay : Player
 
         // Destroy takes effect at the end of the frame, so the rest of Awake still runs and
         // current still points here.
-        if (SPDatabase.current.currentMission == CampainMission.Hyperloop && !GameManager.current.missionPresets[7] && SPDatabase.current.dangerLevel > 10)
+        if (SPDatabase.current.currentMission == CampainMission.None && !GameManager.current.missionPresets[7] && SPDatabase.current.dangerLevel > 10)
         {
             Destroy(gameObject);
         }
@@ -32,7 +32,7 @@ public class OtherPlay : Player
 
         // On these missions the core starts active without waiting for anything else to set
         // initiated.
-        if (SPDatabase.current.currentMission == CampainMission.Space_Escort_Mission || SPDatabase.current.currentMission == CampainMission.Hyperloop)
+        if (SPDatabase.current.currentMission == CampainMission.Space_Escort_Mission || SPDatabase.current.currentMission == CampainMission.None)
         {
             initiated = true;
         }

@@ -28,7 +28,7 @@ public class Player : MonoBehaviour
     /// deploymentButtons.
     /// </summary>
     public int deploying = -1;
-    public Factions faction = Factions.A;
+    public Factions faction = Factions.Empire;
     public int playerNumber = 0;
     public Vector3 abilitTarget;
 

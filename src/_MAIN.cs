@@ -192,6 +192,7 @@ public enum Def_Bools
     Reckless,
     Agitation,
     Enrage,
+    NeedToBeBuilt,
     END
 }
 /// <summary>
@@ -549,10 +550,6 @@ public enum SmallAudio
 }
 #endregion
 
-public enum Axis
-{
-    x, y, z
-}
 public enum CamEffectTypes
 {
     Ascii, Ascii_FadeOut
