@@ -16,6 +16,7 @@ public static class HubScene
     public static void Build()
     {
         under = null;
+        prefabs = Obj("Prefabs", null, false).transform;
         var canvas = Obj("Canvas").transform;
         var oc = Add<OutofLevelCanvas>(canvas.gameObject);
 
@@ -150,10 +151,12 @@ public static class HubScene
         oc.mapToModify = new BaseMap();
 
         Add<ClickClick>(Obj("ClickClick", maps.transform));
+        SettingsMenu.Build(canvas, false);
         TitleScene.Cursor(canvas);
     }
 
     static GameObject under;
+    static Transform prefabs;
 
     /// <summary>
     /// The pointer moves onto the object (null: onto nothing): the scene's event triggers call the
@@ -259,10 +262,10 @@ public static class HubScene
         return go;
     }
 
-    /// <summary>A prefab: kept out of the scene, copied by Instantiate.</summary>
+    /// <summary>A prefab: under the inactive holder it never wakes; its copies start active.</summary>
     static GameObject Prefab(string name, Action<GameObject> make)
     {
-        var go = Ui<RectTransform>(name, null, false).gameObject;
+        var go = Ui<RectTransform>(name, prefabs).gameObject;
         make(go);
         return go;
     }

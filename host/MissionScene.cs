@@ -52,9 +52,8 @@ public static class MissionScene
         Add<HealthBarManager>(Obj("HealthBarManager"), h => h.healthbar = HealthBar());
         var unitCam = Cameras(space);
 
-        var canvas = Obj("Canvas");
-        Hud(canvas.transform, list, unitCam);
-
+        // The human side before the HUD: the commander's Update (which pauses on the map key) runs
+        // before the tactical map's (which resumes on it), so one press does one of the two.
         Transform units, buildings;
         var human = Side<Human>("Human", 0, Factions.Empire, new Color(0.2f, 1f, 0.3f), out units, out buildings);
         var fb = Prefabs.Body<ForwardBase>("ForwardBase", buildings, false, ItemTypes.Forward_Base, 5000, 2000, 30, 4f);
@@ -71,6 +70,9 @@ public static class MissionScene
         mb.weaponSlots[0].transform.localPosition = new Vector3(0f, 1f, 0f);
         starter.c = fb;
         starter.f = mb;
+
+        var canvas = Obj("Canvas");
+        Hud(canvas.transform, list, unitCam);
 
         var ai = Side<AI>("AI", 1, Factions.Federation, new Color(1f, 0.2f, 0.2f), out units, out buildings);
         ai.globalTurretCount = 8;
@@ -249,7 +251,9 @@ public static class MissionScene
     {
         var rk = Add<ReferenceKeeper>(canvas.gameObject);
         var field = Add<PlayFieldScreen>(Obj("PlayField", canvas));
-        var ui = Obj("HUD", field.transform, false);
+        // The HUD stays up on the paused tactical map (deploying by click is done there); the play
+        // field holds what only the running battle shows.
+        var ui = Obj("HUD", canvas, false);
         rk.ui = ui;
         rk.deployPanel = Ui<RectTransform>("DeployPanel", ui.transform);
         rk.abilityPanel = Ui<RectTransform>("AbilityPanel", ui.transform);
@@ -286,32 +290,31 @@ public static class MissionScene
         rk.powerDisplay = power;
         rk.minimapButton = Add<MinimapButton>(Button("TacticalMap", ui.transform, () => { }).gameObject);
         rk.minimapButton.GetComponent<Button>().onClick.AddListener(rk.minimapButton.PauseGame);
-        Button("Settings", ui.transform, () => SettingMenu.current.StartMenu());
         rk.tensionBar = Add<DPPowerBar>(Ui<Animator>("TensionBar", ui.transform).gameObject, t => t.fill = Ui<Image>("TensionFill", t.transform));
 
         rk.minimapBackground = Module<MiniMapBackground>("Minimap", field.transform, false);
-        var obj = Module<ObjectivePanel>("ObjectivePanel", field.transform, false);
+        var obj = Module<ObjectivePanel>("ObjectivePanel", canvas, false);
         obj.title = Label("ObjectiveTitle", obj.transform); obj.objText = Label("ObjectiveText", obj.rollingContent);
         obj.toolTipPanel = Obj("ToolTip", obj.transform, false);
         obj.toolIcon = new Image[0]; obj.toolText = new Text[0];
         rk.objPanel = obj;
-        var pick = Ui<PickUpPanel>("PickUpPanel", field.transform, false);
+        var pick = Ui<PickUpPanel>("PickUpPanel", canvas, false);
         pick.title = Label("PickUpTitle", pick.transform); pick.textBody = Label("PickUpBody", pick.transform);
         pick.pickUpGroup = Obj("PickUpGroup", pick.transform);
         pick.textBox = Many(4, i => Label("Decree" + i, pick.pickUpGroup.transform));
         pick.canvasGroup = Add<CanvasGroup>(pick.gameObject);
         rk.pickUpPanel = pick;
-        var notice = Ui<NoticePanel>("NoticePanel", field.transform, false);
+        var notice = Ui<NoticePanel>("NoticePanel", canvas, false);
         notice.texts = Many(5, i => Add<FadingNoticeText>(Label("Notice" + i, notice.transform, false).gameObject));
         rk.notice = notice;
         var logLine = Label("LogLine", Prefabs.Holder);
-        rk.noticeLogs = Add<NoticeLogs>(Ui<RectTransform>("NoticeLogs", field.transform, false).gameObject, n => n.text = logLine.gameObject);
+        rk.noticeLogs = Add<NoticeLogs>(Ui<RectTransform>("NoticeLogs", canvas, false).gameObject, n => n.text = logLine.gameObject);
         var record = Ui<DialogueRecord>("DialogueRecord", Prefabs.Holder);
         record.imageLeft = Ui<Image>("Left", record.transform); record.imageRight = Ui<Image>("Right", record.transform);
         record.imageLeft.enabled = record.imageRight.enabled = false;
         record.text = Label("Line", record.transform);
-        rk.dialogueLogs = Add<DialogeLog>(Ui<RectTransform>("DialogueLogs", field.transform, false).gameObject, d => d.conponentText = record.gameObject);
-        var status = Module<UnitStatusInfo>("UnitStatusInfo", field.transform, false);
+        rk.dialogueLogs = Add<DialogeLog>(Ui<RectTransform>("DialogueLogs", canvas, false).gameObject, d => d.conponentText = record.gameObject);
+        var status = Module<UnitStatusInfo>("UnitStatusInfo", canvas, false);
         status.unitIcon = Ui<Image>("UnitIcon", status.transform); status.unitHealth = Ui<Image>("UnitHealth", status.transform);
         status.unitShield = Ui<Image>("UnitShield", status.transform); status.factionIcon = Ui<Image>("FactionIcon", status.transform);
         status.statusText = Label("UnitStatus", status.transform);
@@ -326,26 +329,26 @@ public static class MissionScene
         rk.statusInfo = status;
         rk.marker00 = Ui<Marker00>("Marker", field.transform, false);
         rk.marker00.gameObject.AddComponent<Image>();
-        var timers = Ui<TimerManager>("Timers", field.transform);
+        var timers = Ui<TimerManager>("Timers", canvas);
         timers.greenTimer = Timer("GreenTimer"); timers.redTimer = Timer("RedTimer");
         rk.timerManager = timers;
-        var monitors = Ui<HealthMonitorManager>("HealthMonitors", field.transform);
+        var monitors = Ui<HealthMonitorManager>("HealthMonitors", canvas);
         monitors.healthMonitor = Monitor();
         rk.hpMonitor = monitors;
         rk.emergencyEscape = ButtonOf<EmergencyEscape>("EmergencyEscape", field.transform, false, e => e.Clicked);
         rk.retreatButton = ButtonOf<RetreatButton>("RetreatButton", field.transform, false, r => r.ReturnToMenu);
         rk.deployStation = ButtonOf<DeployStationButton>("DeployStation", field.transform, false, d => d.Clicked);
-        rk.selectFrame = Ui<SelectFrame>("SelectFrame", field.transform, false);
+        rk.selectFrame = Ui<SelectFrame>("SelectFrame", canvas, false);
         rk.selectFrame.gameObject.AddComponent<Image>();
-        var error = Label("ErrorText", field.transform);
+        var error = Label("ErrorText", canvas);
         error.gameObject.AddComponent<AudioSource>();
         Add<ErrorText>(error.gameObject);
-        var window = Ui<DialogueWindow>("DialogueWindow", field.transform);
+        var window = Ui<DialogueWindow>("DialogueWindow", canvas);
         window.gameObject.AddComponent<CanvasGroup>();
         window.dialogueText = Label("DialogueText", window.transform);
         window.leftIcon = Obj("LeftIcon", window.transform, false); window.rightIcon = Obj("RightIcon", window.transform, false);
         window.leftImage = Ui<Image>("LeftImage", window.leftIcon.transform); window.rightImage = Ui<Image>("RightImage", window.rightIcon.transform);
-        var recall = Animated<Recall>("Recall", field.transform, true);
+        var recall = Animated<Recall>("Recall", canvas, true);
         recall.gameObject.AddComponent<AudioSource>();
         recall.particle = Add<ParticleSystem>(Obj("RecallParticle", recall.transform));
         recall.text = Label("RecallTimer", recall.transform, false); recall.progressBar = Ui<Image>("RecallBar", recall.transform, false);
@@ -357,7 +360,7 @@ public static class MissionScene
         var back = Module<BackToField>("BackToField", map.transform, true);
         Button("Resume", back.transform, back.Resume);
         var recallButton = Add<RecallButton>(Button("RecallButton", map.transform, () => { }).gameObject);
-        recallButton.thisImage = recallButton.GetComponentInChildren<Image>();
+        recallButton.thisImage = Ui<Image>("RecallIcon", recallButton.transform);
         recallButton.number = Label("RecallCharges", recallButton.transform);
         recallButton.GetComponent<Button>().onClick.AddListener(recallButton.Clicked);
         Ui<Animator>("FullMapSelectPanel", map.transform).gameObject.AddComponent<FullMapSelectPanel>();
@@ -368,7 +371,7 @@ public static class MissionScene
         loading.speed = 20f; loading.empire = Sprite(); loading.union = Sprite();
         rk.loadingScreen = loading;
         rk.fadePanel = Ui<CanvasGroup>("FadePanel", canvas, false);
-        Settings(canvas);
+        SettingsMenu.Build(canvas, true);
         TitleScene.Cursor(canvas);
     }
 
@@ -400,25 +403,5 @@ public static class MissionScene
         m.icon = Ui<Image>("Icon", m.shakeTrans); m.hpBar = Ui<Image>("Hp", m.shakeTrans); m.shieldBar = Ui<Image>("Shield", m.shakeTrans);
         m.fullHp = Color.green; m.lowHp = Color.red;
         return m;
-    }
-
-    /// <summary>
-    /// The settings menu only as far as the mission needs it: BackToField reads SettingMenu.current
-    /// every frame, and AbortMission its menuGroup. Its controls belong to the settings issue.
-    /// </summary>
-    static void Settings(Transform canvas)
-    {
-        var menu = Ui<SettingMenu>("SettingMenu", canvas);
-        menu.gameObject.AddComponent<AudioSource>();
-        menu.menuGroup = Add<CanvasGroup>(menu.gameObject);
-        menu.audioPanel = new SettingMenu.AudioPanel();
-        menu.graphicPanel = new SettingMenu.GraphicPanel();
-        menu.mouseOverSound = Clip(); menu.menuSlideSound = Clip();
-        var abort = Add<AbortMission>(Obj("Abort", menu.transform));
-        Button("AbortMission", menu.transform, abort.ToMainScreen);
-        var quit = Add<QuitToMenu>(Button("QuitToMenu", menu.transform, () => { }).gameObject);
-        quit.icon = quit.GetComponentInChildren<Image>(); quit.iconSprite = Sprite();
-        quit.GetComponent<Button>().onClick.AddListener(quit.Clicked);
-        Button("CloseSettings", menu.transform, menu.EndMenu);
     }
 }

@@ -38,7 +38,7 @@ public class CollidingProjectiles : Projectile
 
                         unit.TakeDamage(dMG, atkP, bulletShooter);
                         if (bulletShooter)
-                            if(atkP[(int)Ability.SplashDmg])
+                            if(atkP[6])
                             ori.SplashDMG(unit);
 
                         GameObjectList.current.Explosion(impactFX, self.position, self.rotation);

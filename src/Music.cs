@@ -17,8 +17,6 @@ public class Music : MonoBehaviour
 
 	void Start ()
 	{
-		// Overrides the value set in Awake with SPDatabase.musicV, the value MusicToggle writes.
-		bGM.volume = SPDatabase.current.musicV;
 		PlayPeaceBMG ();
 	}
 

@@ -37,9 +37,9 @@ public class SettingMenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Copies stored settings into the controls; each control is optional.
+	/// Copies stored settings into the controls each time the menu opens; each control is optional.
 	/// </summary>
-	private void Enable()
+	private void OnEnable()
 	{
 		if(audioPanel.masterVolumeSlider)
 			audioPanel.masterVolumeSlider.value = SPDatabase.current.playerSetting.soundV;

@@ -264,7 +264,7 @@ public class HubTests
         Assert.Equal("3", Text("Badge Count"));
         HubScene.Pointer(Engine.Objects.First(g => g.activeInHierarchy && g.GetComponent<BadgeSlot>() != null));
         Assert.Equal("Killed_Boss", Text("SmallToolTip Title"));
-        Assert.StartsWith("Killed_Boss\n\nDecree of Insight + ", Text("SmallToolTip Text"));
+        Assert.StartsWith("Killed Boss\n\nDecree of Insight + ", Text("SmallToolTip Text"));
         Commands.Run("leftclick");
         Assert.Null(Find("BadgeCollection"));
     }
