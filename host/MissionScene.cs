@@ -10,7 +10,7 @@ using static Build;
 /// The part that every mission scene (build indices 2..13) held: the prefab registry, the bases'
 /// drop, the human and AI players with the enemy stations and headquarters, the cameras, the HUD
 /// that ReferenceKeeper names, dialogue, music, and the ground the code casts at. What each mission
-/// type adds (triggers, zones, obelisk, escort) goes in MissionTypeObjects.
+/// type adds (triggers, zones, obelisk, escort) is built by MissionTypes.
 /// </summary>
 public static class MissionScene
 {
@@ -62,12 +62,11 @@ public static class MissionScene
         fb.zone = Zone(fb.transform);
         fb.graphicRaycaster = Selectable(fb);
         fb.rotatingWeapon = Prefabs.Gun<Cannon>("RotatingWeapon", fb.transform, false, ItemTypes.Forward_Base, 40, 0, 0, 30, 1f).gameObject;
-        var mb = Prefabs.Body<MobileBase>("MobileBase", units, false, ItemTypes.Empire_Commander, 2000, 600, 20, 1.5f);
+        var mb = Prefabs.Body<MobileBase>("MobileBase", units, false, ItemTypes.Empire_Commander, 4000, 1500, 30, 1.5f);
         mb.tag = "Player";
         mb.transform.position = new Vector3(0f, 0f, -12f);
         mb.baseMoveSpeed = 8f; mb.turnSmoothing = 10f; mb.buffRange = 20f;
         mb.weaponSlots = Many(3, i => Obj("WeaponSlot" + i, mb.transform));
-        mb.weaponSlots[0].transform.localPosition = new Vector3(0f, 1f, 0f);
         starter.c = fb;
         starter.f = mb;
 
@@ -77,6 +76,8 @@ public static class MissionScene
         var ai = Side<AI>("AI", 1, Factions.Federation, new Color(1f, 0.2f, 0.2f), out units, out buildings);
         ai.globalTurretCount = 8;
         ai.closeTurretCount = 6;
+        ai.smallSpawnTimerUp = 20f;
+        ai.smallSpawnTimerDown = 30f;
         for (int i = 0; i < StationPositions.Length; i++)
             Station("Station" + i, buildings, StationPositions[i]);
         var hq = Prefabs.Body<DefBase>("DefBase", buildings, true, ItemTypes.AI_Base, 8000, 3000, 40, 5f);
@@ -87,17 +88,7 @@ public static class MissionScene
         hq.graphicRaycaster = Selectable(hq);
         Prefabs.Gun<Cannon>("DefBaseGun", hq.transform, true, ItemTypes.AI_Base, 50, 0, 0, 35, 1.5f);
 
-        MissionTypeObjects((MapTypes)buildIndex);
-    }
-
-    /// <summary>What each mission type adds to the common part (a later issue fills it).</summary>
-    static void MissionTypeObjects(MapTypes map)
-    {
-        switch (map)
-        {
-            default:
-                break;
-        }
+        MissionTypes.Build((MapTypes)buildIndex, list, canvas.transform, human, ai);
     }
 
     /// <summary>Flat ground on the layer the weapons, deployment and abilities cast at, and the plane the mouse is traced on.</summary>
@@ -168,6 +159,7 @@ public static class MissionScene
     static UnitCam Cameras(bool space)
     {
         var main = Obj("MainCam");
+        main.tag = "MainCamera";
         main.transform.position = new Vector3(0f, 36f, -30f);
         main.transform.rotation = Quaternion.LookRotation(new Vector3(0f, -36f, 18f));
         Add<Camera>(main, c => { c.fieldOfView = 60f; c.farClipPlane = 80f; });
@@ -204,8 +196,7 @@ public static class MissionScene
 
     static QuaterBar HealthBar()
     {
-        var bar = Ui<QuaterBar>("HealthBar", null, false);
-        bar.transform.SetParent(Prefabs.Holder, false);
+        var bar = Ui<QuaterBar>("HealthBar", Prefabs.Holder, false);
         bar.elements = new SimpleAnimations.Elements[0];
         bar.hpBar = Ui<Image>("Hp", bar.transform); bar.shieldBar = Ui<Image>("Shield", bar.transform); bar.timerBar = Ui<Image>("Timer", bar.transform);
         bar.statusIcons = Many(4, i => Ui<Image>("Status" + i, bar.transform, false));
@@ -396,7 +387,8 @@ public static class MissionScene
 
     static HealthMonitorSlot Monitor()
     {
-        var m = Ui<HealthMonitorSlot>("HealthMonitor", Prefabs.Holder, false);
+        var m = Button("HealthMonitor", Prefabs.Holder, () => { }, false).gameObject.AddComponent<HealthMonitorSlot>();
+        m.GetComponent<Button>().onClick.AddListener(m.Clicked);
         m.gameObject.AddComponent<LayoutElement>().preferredWidth = 60f;
         m.elements = new SimpleAnimations.Elements[0];
         m.shakeTrans = Ui<RectTransform>("Shake", m.transform);

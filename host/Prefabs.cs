@@ -64,10 +64,22 @@ public static class Prefabs
         w.fire = Clip();
         w.fireLight = Add<Light>(Obj("Light", go.transform));
         w.gunTip = Obj("GunTip", go.transform).transform;
+        w.gunTip.localPosition = new Vector3(0f, 0.5f, 0.5f);
         var cannon = w as Cannon;
         if (cannon != null)
             cannon.explosion = Explosions.Med_ShotImpact;
         return w;
+    }
+
+    /// <summary>The plainest gun of a kind: missiles for missile kinds, energy bolts for the projectile turret, else a direct-hit cannon.</summary>
+    static Weapons GunFor(ItemTypes type, Transform parent, bool active, float b, float e, float r, float range, float recharge)
+    {
+        string name = type.ToString();
+        if (name.Contains("Missle"))
+            return Gun<Misslecannon>(name + "Gun", parent, active, type, b, e, r, range, recharge);
+        if (name.Contains("EnergyProj") || name.Contains("TurretGun"))
+            return Gun<Turret>(name + "Gun", parent, active, type, b, e, r, range, recharge);
+        return Gun<Cannon>(name + "Gun", parent, active, type, b, e, r, range, recharge);
     }
 
     /// <summary>A unit of an ItemTypes kind, with one weapon; damage type given by b/e/r.</summary>
@@ -76,7 +88,7 @@ public static class Prefabs
         var u = Body<T>(type.ToString(), holder, false, type, hp, es, armor, radius);
         u.baseMoveSpeed = speed; u.cost = cost; u.unitLv = lv; u.unitRarity = 1f;
         u.GetComponent<NavMeshAgent>().speed = speed;
-        Gun<Cannon>(type + "Gun", u.transform, true, type, b, e, r, range, recharge);
+        GunFor(type, u.transform, true, b, e, r, range, recharge);
         return u;
     }
 
@@ -85,8 +97,50 @@ public static class Prefabs
         var t = Body<T>(type.ToString(), holder, false, type, 800f, 300f, 20f, 1.5f);
         t.cost = 100f; t.unitLv = lv; t.unitRarity = 1f; t.activateRange = 20f;
         t.graphicRaycaster = Canvas(t.transform);
-        Gun<Cannon>(type + "Gun", t.transform, true, type, b, e, r, range, recharge);
+        GunFor(type, t.transform, true, b, e, r, range, recharge);
         return t;
+    }
+
+    /// <summary>A bomb the AI drops: a fuse, then its augmentation's burst, after which it dies.</summary>
+    static WorldObject BombOf<T>(ItemTypes type, Func<Transform, UnitAugmentations> augment) where T : Bomb
+    {
+        var b = Body<T>(type.ToString(), holder, false, type, 300f, 0f, 10f, 1f);
+        b.cost = 100f;
+        b.bombCountDown = Add<MeshRenderer>(Obj("CountDown", b.transform, false));
+        b.bombFrame = Add<MeshRenderer>(Obj("Frame", b.transform));
+        b.countDownMat = Many(3, i => Material());
+        b.unitAugmentations = augment(b.transform);
+        return b;
+    }
+
+    /// <summary>The bursts that bombs and overdriven stations fire, each an inactive weapon until StartBurst.</summary>
+    static EnergyBurst Burst(Transform parent)
+    {
+        return Gun<EnergyBurst>("EnergyBurst", parent, false, ItemTypes.Bomb_EnergyBurst, 0, 15, 0, 20, 0.3f);
+    }
+
+    static RailCross Cross(Transform parent)
+    {
+        var c = Gun<RailCross>("RailCross", parent, false, ItemTypes.Bomb_RailCross, 0, 0, 20, 20, 0.5f);
+        c.hitEmits = Many(4, i => Add<ParticleSystem>(Obj("Hit" + i, c.transform)));
+        c.outerLines = Many(4, i => Add<LineRenderer>(Obj("Outer" + i, c.transform)));
+        c.innerLines = Many(4, i => Add<LineRenderer>(Obj("Inner" + i, c.transform)));
+        return c;
+    }
+
+    static RocketBarrage Barrage(Transform parent)
+    {
+        return Gun<RocketBarrage>("RocketBarrage", parent, false, ItemTypes.Bomb_RocketBarrage, 15, 0, 0, 30, 0.5f);
+    }
+
+    static PowerZone Zone()
+    {
+        var z = Add<PowerZone>(Obj("PowerZone", holder, false));
+        Add<SphereCollider>(z.gameObject, c => c.isTrigger = true);
+        z.upperFrame = Add<MeshRenderer>(Obj("Upper", z.transform)); z.lowerFrame = Add<MeshRenderer>(Obj("Lower", z.transform));
+        z.particles = Add<ParticleController>(Obj("Particles", z.transform));
+        Add<ParticleSystem>(z.particles.gameObject);
+        return z;
     }
 
     /// <summary>The world-space canvas of a building, raycast on the tactical map.</summary>
@@ -105,36 +159,40 @@ public static class Prefabs
         var units = new List<WorldObject>
         {
             // type, hp, shield, armor, radius, speed, cost, ballistic, energy, rail, range, recharge
-            UnitOf<Tank>(ItemTypes.Unit_V_BasicBallisticTank, 400, 100, 10, 1f, 6, 60, 25, 0, 0, 20, 1.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_Tank, 500, 150, 15, 1.2f, 6, 80, 30, 0, 0, 22, 1.5f),
-            UnitOf<Infantry>(ItemTypes.Unit_I_Infant, 150, 50, 0, 0.5f, 5, 30, 8, 0, 0, 15, 0.6f),
-            UnitOf<Infantry>(ItemTypes.Unit_I_Minigun, 150, 50, 0, 0.5f, 5, 30, 5, 0, 0, 15, 0.3f),
-            UnitOf<Infantry>(ItemTypes.Unit_I_EnergyGun, 150, 50, 0, 0.5f, 5, 30, 0, 10, 0, 15, 0.8f),
-            UnitOf<Tank>(ItemTypes.Unit_V_BasicRailTank, 400, 100, 10, 1f, 6, 90, 0, 0, 40, 28, 2.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_MachineGunTank, 450, 100, 10, 1f, 6, 100, 6, 0, 0, 20, 0.3f),
-            UnitOf<Tank>(ItemTypes.Unit_V_BeamTank, 450, 150, 10, 1f, 6, 120, 0, 30, 0, 20, 1.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_OrbTank, 500, 150, 10, 1.2f, 5, 150, 0, 40, 0, 18, 2f),
-            UnitOf<Tank>(ItemTypes.Unit_V_GroundBeamTank, 500, 150, 10, 1.2f, 5, 150, 0, 35, 0, 22, 2f),
-            UnitOf<Tank>(ItemTypes.Unit_V_CutBeamTank, 500, 150, 10, 1.2f, 5, 160, 0, 45, 0, 16, 2f),
-            UnitOf<Tank>(ItemTypes.Unit_V_MissleTank, 500, 150, 10, 1.2f, 5, 160, 35, 0, 0, 30, 2f),
-            UnitOf<Tank>(ItemTypes.Unit_V_FanTank, 500, 150, 10, 1.2f, 5, 160, 0, 0, 30, 16, 1.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_SpikeTank, 600, 200, 15, 1.2f, 5, 200, 0, 0, 40, 20, 1.5f),
-            UnitOf<DroneTank>(ItemTypes.Unit_V_MinigunDroneTank, 600, 200, 15, 1.2f, 5, 200, 10, 0, 0, 20, 0.5f),
-            UnitOf<Tank>(ItemTypes.Ballistic_Guaridan, 2000, 500, 30, 2f, 5, 400, 60, 0, 0, 25, 1.5f),
-            UnitOf<Tank>(ItemTypes.Energy_Guaridan, 2000, 500, 30, 2f, 5, 400, 0, 60, 0, 25, 1.5f),
-            UnitOf<Tank>(ItemTypes.Rail_Guaridan, 2000, 500, 30, 2f, 5, 400, 0, 0, 80, 30, 2.5f),
-            UnitOf<Tank>(ItemTypes.BasicFortress, 5000, 2000, 40, 3f, 3, 1000, 80, 0, 0, 30, 1.5f),
-            TurretOf<Building>(ItemTypes.Building_CannonTurret, 0, 30, 0, 0, 30, 1.5f),
-            TurretOf<Building>(ItemTypes.Building_RailTurret, 4, 0, 0, 50, 40, 2.5f),
-            TurretOf<Building>(ItemTypes.Building_EnergyProjTurret, 5, 0, 25, 0, 30, 1.2f),
-            TurretOf<BeamTurret>(ItemTypes.Building_BeamTurret, 3, 0, 35, 0, 30, 1.5f),
-            TurretOf<Building>(ItemTypes.Building_MissleTurret, 8, 40, 0, 0, 35, 2f),
-            TurretOf<Building>(ItemTypes.Building_MachineGun, 11, 10, 0, 0, 30, 0.3f),
-            TurretOf<Building>(ItemTypes.Building_CutbeamTurret, 13, 0, 45, 0, 25, 2f),
-            TurretOf<Building>(ItemTypes.Building_FanGunTurret, 16, 0, 0, 35, 25, 1.5f),
-            TurretOf<EnergyBallTurret>(ItemTypes.Energy_Ball_Turret, 18, 0, 50, 0, 30, 2f),
-            TurretOf<Building>(ItemTypes.Building_SpikeTurret, 20, 0, 0, 45, 30, 1.5f),
-            TurretOf<Building>(ItemTypes.Building_MinigunDroneTurret, 20, 12, 0, 0, 30, 0.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_BasicBallisticTank, 400, 100, 10, 1f, 6, 150, 12.5f, 0, 0, 20, 1.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_Tank, 500, 150, 15, 1.2f, 6, 300, 15, 0, 0, 22, 1.5f),
+            UnitOf<Infantry>(ItemTypes.Unit_I_Infant, 150, 50, 0, 0.5f, 5, 80, 4, 0, 0, 15, 0.6f),
+            UnitOf<Infantry>(ItemTypes.Unit_I_Minigun, 150, 50, 0, 0.5f, 5, 80, 2.5f, 0, 0, 15, 0.3f),
+            UnitOf<Infantry>(ItemTypes.Unit_I_EnergyGun, 150, 50, 0, 0.5f, 5, 80, 0, 5, 0, 15, 0.8f),
+            UnitOf<Tank>(ItemTypes.Unit_V_BasicRailTank, 400, 100, 10, 1f, 6, 500, 0, 0, 20, 28, 2.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_MachineGunTank, 450, 100, 10, 1f, 6, 300, 3, 0, 0, 20, 0.3f),
+            UnitOf<Tank>(ItemTypes.Unit_V_BeamTank, 450, 150, 10, 1f, 6, 500, 0, 15, 0, 20, 1.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_OrbTank, 500, 150, 10, 1.2f, 5, 800, 0, 20, 0, 18, 2f),
+            UnitOf<Tank>(ItemTypes.Unit_V_GroundBeamTank, 500, 150, 10, 1.2f, 5, 600, 0, 17.5f, 0, 22, 2f),
+            UnitOf<Tank>(ItemTypes.Unit_V_CutBeamTank, 500, 150, 10, 1.2f, 5, 600, 0, 22.5f, 0, 16, 2f),
+            UnitOf<Tank>(ItemTypes.Unit_V_MissleTank, 500, 150, 10, 1.2f, 5, 800, 17.5f, 0, 0, 30, 2f),
+            UnitOf<Tank>(ItemTypes.Unit_V_FanTank, 500, 150, 10, 1.2f, 5, 600, 0, 0, 15, 16, 1.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_SpikeTank, 600, 200, 15, 1.2f, 5, 1500, 0, 0, 20, 20, 1.5f),
+            UnitOf<DroneTank>(ItemTypes.Unit_V_MinigunDroneTank, 600, 200, 15, 1.2f, 5, 1000, 5, 0, 0, 20, 0.5f),
+            UnitOf<Tank>(ItemTypes.Ballistic_Guaridan, 2000, 500, 30, 2f, 5, 1500, 30, 0, 0, 25, 1.5f),
+            UnitOf<Tank>(ItemTypes.Energy_Guaridan, 2000, 500, 30, 2f, 5, 1500, 0, 30, 0, 25, 1.5f),
+            UnitOf<Tank>(ItemTypes.Rail_Guaridan, 2000, 500, 30, 2f, 5, 1500, 0, 0, 40, 30, 2.5f),
+            UnitOf<Tank>(ItemTypes.BasicFortress, 5000, 2000, 40, 3f, 3, 3000, 40, 0, 0, 30, 1.5f),
+            TurretOf<Building>(ItemTypes.Building_CannonTurret, 0, 15, 0, 0, 30, 1.5f),
+            TurretOf<Building>(ItemTypes.Building_RailTurret, 4, 0, 0, 25, 40, 2.5f),
+            TurretOf<Building>(ItemTypes.Building_EnergyProjTurret, 5, 0, 12.5f, 0, 30, 1.2f),
+            TurretOf<BeamTurret>(ItemTypes.Building_BeamTurret, 3, 0, 17.5f, 0, 30, 1.5f),
+            TurretOf<Building>(ItemTypes.Building_MissleTurret, 8, 20, 0, 0, 35, 2f),
+            TurretOf<Building>(ItemTypes.Building_MachineGun, 11, 5, 0, 0, 30, 0.3f),
+            TurretOf<Building>(ItemTypes.Building_CutbeamTurret, 13, 0, 22.5f, 0, 25, 2f),
+            TurretOf<Building>(ItemTypes.Building_FanGunTurret, 16, 0, 0, 17.5f, 25, 1.5f),
+            TurretOf<EnergyBallTurret>(ItemTypes.Energy_Ball_Turret, 18, 0, 25, 0, 30, 2f),
+            TurretOf<Building>(ItemTypes.Building_SpikeTurret, 20, 0, 0, 22.5f, 30, 1.5f),
+            TurretOf<Building>(ItemTypes.Building_MinigunDroneTurret, 20, 6, 0, 0, 30, 0.5f),
+            BombOf<EnergyBurstBomb>(ItemTypes.Bomb_EnergyBurst, t => new UnitAugmentations { energyBurst = Burst(t) }),
+            BombOf<RailCrossBomb>(ItemTypes.Bomb_RailCross, t => new UnitAugmentations { railCross = Cross(t) }),
+            BombOf<RocketBarrageBomb>(ItemTypes.Bomb_RocketBarrage, t => new UnitAugmentations { rocketBarrage = Barrage(t) }),
+            BombOf<PowerZoneBomb>(ItemTypes.Bomb_PowerZone, t => new UnitAugmentations()),
         };
         list.units = units.ToArray();
         list.buildings = new[] { Station() };
@@ -146,15 +204,15 @@ public static class Prefabs
             return boss.gameObject;
         }).ToArray();
 
-        // The commander's weapons: the machine gun as its class, the others as the plainest gun of
-        // their damage type.
+        // The commander's weapons: machine gun, projectile turret and missiles as their classes, the
+        // others as the plainest gun of their damage type.
         list.coreWeapons = new[]
         {
-            Gun<MachineGun>("Weapon_MachineGun", holder, false, ItemTypes.Weapon_MachineGun, 12, 0, 0, 30, 0.2f).gameObject,
+            Gun<MachineGun>("Weapon_MachineGun", holder, false, ItemTypes.Weapon_MachineGun, 20, 0, 0, 30, 0.2f).gameObject,
             Gun<Cannon>("Weapon", holder, false, ItemTypes.Weapon, 40, 0, 0, 30, 1f).gameObject,
             Gun<Cannon>("Weapon_Railgun", holder, false, ItemTypes.Weapon_Railgun, 0, 0, 80, 40, 2f).gameObject,
-            Gun<Cannon>("Weapon_TurretGun", holder, false, ItemTypes.Weapon_TurretGun, 0, 30, 0, 30, 1f).gameObject,
-            Gun<Cannon>("Weapon_MissleGun", holder, false, ItemTypes.Weapon_MissleGun, 50, 0, 0, 35, 1.5f).gameObject,
+            Gun<Turret>("Weapon_TurretGun", holder, false, ItemTypes.Weapon_TurretGun, 0, 30, 0, 30, 1f).gameObject,
+            Gun<Misslecannon>("Weapon_MissleGun", holder, false, ItemTypes.Weapon_MissleGun, 50, 0, 0, 35, 1.5f).gameObject,
             Gun<Cannon>("Weapon_OrbGun", holder, false, ItemTypes.Weapon_OrbGun, 0, 50, 0, 25, 1.5f).gameObject,
             Gun<Cannon>("Weapon_GroundBeam", holder, false, ItemTypes.Weapon_GroundBeam, 0, 45, 0, 30, 1.5f).gameObject,
             Gun<Cannon>("Weapon_CutBeamGun", holder, false, ItemTypes.Weapon_CutBeamGun, 0, 60, 0, 20, 1.5f).gameObject,
@@ -174,7 +232,7 @@ public static class Prefabs
         list.dropFX = DropMarker();
         list.projectiles = new[]
         {
-            Shot<TankProjectile>(Projectiles.basic_projectile), Shot<HomeMissle>(Projectiles.homing_missle),
+            Shot<EnergyProjectile>(Projectiles.basic_projectile), Shot<HomeMissle>(Projectiles.homing_missle),
             Shot<TankProjectile>(Projectiles.Ground_Beam), Shot<TankProjectile>(Projectiles.Sustained_Orb), Shot<TankProjectile>(Projectiles.Spike_Projectile)
         };
         list.willGrow = true;
@@ -197,14 +255,14 @@ public static class Prefabs
             new AbilityEffects { abilityName = ItemTypes.Crush_Atk, abilityEffect = Crush() },
         };
         list.drones = new GameObject[0];
-        list.allBuildingPerks = Enumerable.Range(0, (int)BPerks.Def_Resist).Where(p => p != (int)BPerks.Ballistic_Defense && p != (int)BPerks.Energy_Defense && p != (int)BPerks.Rail_Defense)
-            .Select(p => Perk((BPerks)p)).ToList();
-        list.buildingDefensePerks = new[] { BPerks.Ballistic_Defense, BPerks.Energy_Defense, BPerks.Rail_Defense, BPerks.Def_Resist, BPerks.Def_FireRate,
-            BPerks.Def_Damage, BPerks.Def_Splash, BPerks.Def_Status, BPerks.Def_Reinforce, BPerks.Def_MultiShot }.Select(Perk).ToList();
-        list.unitAugmentations = new UnitAugmentations();
+        // Station perks before Ballistic_Defense; the defence perks (turret drops, overdrives) after.
+        list.allBuildingPerks = Enumerable.Range(0, (int)BPerks.Ballistic_Defense).Select(p => Perk((BPerks)p)).ToList();
+        list.buildingDefensePerks = Enumerable.Range((int)BPerks.Ballistic_Defense, BPerks.END - BPerks.Ballistic_Defense).Select(p => Perk((BPerks)p)).ToList();
+        var augments = Obj("Augmentations", holder).transform;
+        list.unitAugmentations = new UnitAugmentations { energyBurst = Burst(augments), railCross = Cross(augments), rocketBarrage = Barrage(augments), powerZone = Zone() };
         list.fancyEffects = new FancyEffects
         {
-            glowRim = GlowRim(), statusUp = StatusUp("StatusUp"), fedStatusUp = StatusUp("FedStatusUp"),
+            glowRim = GlowRim(), statusUp = StatusUp("StatusUp"), fedStatusUp = StatusUp("FedStatusUp"), pinText = Pin(),
             gridTrailsGreen = Trail("GreenTrail"), gridTrailsRed = Trail("RedTrail"), gridTrailsBlue = Trail("BlueTrail")
         };
         list.specialProps = new SpecialProps();
@@ -367,6 +425,12 @@ public static class Prefabs
             s.particle00 = Add<ParticleSystem>(Obj("P0", go.transform)); s.particle01 = Add<ParticleSystem>(Obj("P1", go.transform));
             s.textmesh = Add<TextMesh>(Obj("Text", go.transform));
         });
+    }
+
+    static PinText Pin()
+    {
+        var go = Obj("PinText", holder, false);
+        return Add<PinText>(go, p => { p.text = Add<TextMesh>(Obj("Text", go.transform)); p.pin = Add<LineRenderer>(go); });
     }
 
     static GridTrails Trail(string name)

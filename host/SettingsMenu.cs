@@ -48,8 +48,12 @@ public static class SettingsMenu
         Btn("AudioTab", pages, () => panels.SwitchPanel(1));
         Btn("GameplayTab", pages, () => panels.SwitchPanel(2));
 
-        var aa = Ui<AASettingGroup>("AAGroup", graphics);
-        aa.aaButtons = Choices("AA", aa.transform, new[] { "Off", "MSAA x2", "MSAA x4", "MSAA x8", "DLAA", "FXAA1 A", "FXAA1 B", "FXAA2", "FXAA3", "NFAA", "SSAA" }, aa.Clicked);
+        // The anti-aliasing group sets MainCam's effect unguarded, so only the missions' menu holds it.
+        if (mission)
+        {
+            var aa = Ui<AASettingGroup>("AAGroup", graphics);
+            aa.aaButtons = Choices("AA", aa.transform, new[] { "Off", "MSAA x2", "MSAA x4", "MSAA x8", "DLAA", "FXAA1 A", "FXAA1 B", "FXAA2", "FXAA3", "NFAA", "SSAA" }, aa.Clicked);
+        }
         var texture = Ui<TextureQualityGroup>("TextureGroup", graphics);
         texture.textureButtons = Choices("Texture", texture.transform, new[] { "Full", "Half", "Quarter", "Eighth" }, texture.Clicked);
         Toggle("FogToggle", graphics, "Fog", go => Add<FogToggle>(go).Setter);
@@ -80,16 +84,16 @@ public static class SettingsMenu
         Slider("DisplaySize", play, "Display size", 8f, 16f, go => Add<DisplaySize>(go).Setter);
 
         if (mission)
-            MissionParts(canvas.GetComponent<ReferenceKeeper>());
+            MissionParts(canvas.GetComponent<ReferenceKeeper>(), menu);
         else
             Btn("Settings", canvas, menu.StartMenu);
         return menu;
     }
 
     /// <summary>The tactical map's settings button, and a key hint by each casting button and the tactical map button.</summary>
-    static void MissionParts(ReferenceKeeper rk)
+    static void MissionParts(ReferenceKeeper rk, SettingMenu menu)
     {
-        Btn("Settings", rk.fullMap.transform, () => SettingMenu.current.StartMenu());
+        Btn("Settings", rk.fullMap.transform, menu.StartMenu);
         for (int i = 0; i < rk.abilities.Length; i++)
             Key(rk.abilities[i].transform, "Ability " + (i + 1));
         for (int i = 0; i < rk.deploymentButtons.Length; i++)

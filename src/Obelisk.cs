@@ -39,9 +39,9 @@ public class Obelisk : MonoBehaviour
 			AI.current.DefenderPowerUp(tensionUp);
 			if(SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission){
 				DialogueSystem.current.StartDialoge(14);
-				DialogueSystem.current.currentWinCondition[5] = true;
-				DialogueSystem.current.ObjectiveUpdate(WinCondition.Escort);
 			}
+			DialogueSystem.current.currentWinCondition[5] = true;
+			DialogueSystem.current.ObjectiveUpdate(WinCondition.Escort);
 			foreach(EnviormentalProps prop in DialogueSystem.current.props){
 				prop.ObeliskActivation();
 			}

@@ -260,6 +260,7 @@ public class Player : MonoBehaviour
         obj.baseMod = values;
         obj.baseBool = bools;
         obj.player = this;
+        obj.taken = true;
         // Activates at once, with no deploy delay.
         obj.gameObject.SetActive(true);
     }

@@ -521,10 +521,10 @@ public class Weapons : MonoBehaviour {
 	protected virtual void UseWeapon(){ 
 
 		if(currentBool[14]){
-			weaponOwner.ApplyBuff(new Modifier(Mod_Subclass_Value.FireRate_Percent, .03f), 4f);
+			weaponOwner.StartCoroutine(weaponOwner.ApplyBuff(new Modifier(Mod_Subclass_Value.FireRate_Percent, .03f), 4f));
 		}
 		if(currentBool[15]){
-			weaponOwner.ApplyDeBuff(new Modifier(Mod_Subclass_Value.FireRate_Percent,-.03f), 4f);
+			weaponOwner.StartCoroutine(weaponOwner.ApplyDeBuff(new Modifier(Mod_Subclass_Value.FireRate_Percent,-.03f), 4f));
 		}
 
 		if(recoilStats.recoilEntity){

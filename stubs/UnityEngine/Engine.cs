@@ -114,6 +114,7 @@ namespace UnityEngine
                     if (Send(b, "Start") is IEnumerator e)
                         b.StartCoroutine(e);
                 }
+            Physics.Triggers();
             foreach (MonoBehaviour b in Behaviours())
                 if (b.m_OnEnabled && !b.m_Destroyed && b.m_Started)
                     CallUpdate(b);
@@ -122,7 +123,6 @@ namespace UnityEngine
             foreach (NavMeshAgent a in s_Agents.ToArray())
                 if (!a.m_Destroyed && a.enabled && a.m_GameObject.m_Live && a.m_GameObject.activeInHierarchy)
                     a.Move(Time.s_Delta);
-            Physics.Triggers();
             s_InEndOfFrame = true;
             RunRoutines();
             s_InEndOfFrame = false;

@@ -9,6 +9,12 @@ public class MissionTests
     /// <summary>The intro mission as a new player reaches it: the title's two clicks, then the load.</summary>
     static void Intro()
     {
+        // What a new process starts with: the game's statics that outlive scenes.
+        GameManager.paused = false;
+        AbilityButton.choosingTarget = false;
+        Weapons.guidedWeapon = Weapons.coolDownWeapon = 0;
+        RTS.AIDetection.fullCollection.Clear();
+        RTS.AIDetection.buildings.Clear();
         World.Start();
         Commands.Run("leftclick");
         Engine.Run(30f);
@@ -178,7 +184,7 @@ public class MissionTests
         Commands.Run("key Ability 1");
         Assert.Equal("ability currently on cooldown", Error);
 
-        Engine.Run(SPDatabase.current.ability[0].coolDown);
+        Engine.Run(SPDatabase.current.ability[0].coolDown + 0.1f);
         Assert.Equal(1, button.storedCast);
         float power = Human.current.currentMana;
         Commands.Run("key Ability 1");
@@ -189,7 +195,244 @@ public class MissionTests
         }
         Assert.Equal(0, button.storedCast);
         Assert.True(Human.current.currentMana <= power - SPDatabase.current.ability[0].cost + 1f);
-        Engine.Run(0.5f);
         Assert.Contains(Engine.Objects, g => g.name == effect && g.activeInHierarchy);
+    }
+
+    [Fact]
+    public void UnitsFindAndFightEachOtherAndTheDeadGoBackToTheirPools()
+    {
+        Launch(MapTypes.G_Basekill);
+        for (int i = 0; i < 30 && AI.current.deathCount == 0; i++)
+        {
+            Commands.Run("key Deployment 1");
+            Engine.Run(2f);
+        }
+        Assert.True(AI.current.deathCount > 0);
+        var dead = Engine.Objects.Select(g => g.GetComponent<Unit>()).First(u => u != null && u.player == AI.current && u.dead);
+        Assert.False(dead.gameObject.activeSelf);
+        Assert.False(dead.taken);
+        Assert.DoesNotContain(dead, AI.current.objectList);
+        Assert.DoesNotContain(dead, RTS.AIDetection.fullCollection);
+    }
+
+    [Fact]
+    public void TheAIWarnsOfItsWavesAndDropsThemAndAStationsDeathRaisesTension()
+    {
+        Launch(MapTypes.G_Basekill);
+        int before = AI.current.objectList.Count;
+        string seen = "";
+        for (int i = 0; i < 100 && !seen.Contains("Enemies are"); i++)
+        {
+            Engine.Run(1f);
+            seen = Commands.Screen();
+        }
+        Assert.Contains("Enemies are", seen);
+        Assert.True(AI.current.objectList.Count > before);
+
+        float tension = AI.current.defenderPower;
+        var station = Station(0);
+        Hit(station, 1e6f);
+        Assert.True(station.dead);
+        Assert.Equal(tension + station.dPModifier * (1f + 0.03f), AI.current.defenderPower, 3);
+        Assert.Equal(AI.current.defenderPower * 0.02f, ReferenceKeeper.current.tensionBar.fill.fillAmount, 3);
+        Assert.Contains("Critical Hostile structure eliminated!", Commands.Screen());
+    }
+
+    [Fact]
+    public void ADeadStationLeavesADecreeToPickUpAndABeaconForACommandRelay()
+    {
+        Intro();
+        Engine.Run(6f);
+        var station = Station(0);
+        DriveTo(station.transform.position, 20f);
+        Hit(station, 1e6f);
+        DriveTo(station.transform.position, 1.5f);
+        Assert.Equal(1, SPDatabase.current.decreesPickUp.Sum());
+        Assert.Contains("PickUpTitle: Resource Collected", Commands.Screen());
+
+        Assert.Equal("ok", Commands.Run("click DeployStation"));
+        Engine.Run(6f);
+        var relay = Assert.Single(Human.current.stations);
+        Assert.True(relay.gameObject.activeSelf);
+        Assert.Equal(2, DialogueSystem.current.recallCharges);
+    }
+
+    [Fact]
+    public void TheTacticalMapPausesSelectsAndRecallsAndALowHullEscapesToTheForwardBase()
+    {
+        Intro();
+        Engine.Run(6f);
+        var mb = MobileBase.current;
+        Commands.Run("key Map");
+        Assert.True(GameManager.paused);
+        Assert.Equal(0f, Time.timeScale);
+        Engine.Run(1f);
+        Commands.Run("click SelectStation1");
+        Commands.Run("click RecallButton");
+        Commands.Run("click RecallButton");
+        Assert.Equal(0, DialogueSystem.current.recallCharges);
+        Commands.Run("key Map");
+        Assert.False(GameManager.paused);
+        Engine.Run(16f);
+        Assert.InRange((mb.transform.position - Station(1).transform.position).magnitude, 0f, 9f);
+
+        Hit(mb, mb.energyShield + mb.hitPoints * 0.7f + 100f);
+        Engine.Run(1f);
+        Assert.Equal(ForwardBase.current.transform.position, mb.transform.position);
+        Assert.False(mb.canEscape);
+        Assert.Contains("[emergencyRecall]", Commands.Screen());
+    }
+
+    [Fact]
+    public void WithTheObjectiveMetExtractionNearTheForwardBaseReturnsToTheHubWithLoot()
+    {
+        Intro();
+        Engine.Run(6f);
+        for (int i = 0; i < 5; i++)
+            Hit(Station(i), 1e6f);
+        Assert.True(DialogueSystem.current.won);
+        Assert.Contains("Retreat to the Forward Base", DialogueSystem.current.objText);
+        DriveTo(ForwardBase.current.transform.position, 10f);
+        Engine.Run(1f);
+        Assert.Equal("ok", Commands.Run("click RetreatButton"));
+        // Holding out by the forward base: deploying, and firing at the nearest enemy.
+        Commands.Run("mousedown 0");
+        for (int i = 0; i < 200 && Application.loadedLevel == 2; i++)
+        {
+            Commands.Run("key Deployment 1");
+            Vector3 at = MobileBase.current.transform.position;
+            var foe = AI.current.objectList.Where(u => u.gameObject.activeInHierarchy).OrderBy(u => (u.transform.position - at).sqrMagnitude).FirstOrDefault();
+            if (foe != null)
+                MouseOn(MainCam.current.selfCam, foe.transform.position);
+            Engine.Run(1f);
+        }
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.True(GameManager.current.winConditionCompleted[(int)WinCondition.Kill_X_Stations]);
+        Assert.Equal(CampainMission.Space_Mission, SPDatabase.current.campainProgress);
+        Assert.Equal(5, SPDatabase.current.items.Count);
+    }
+
+    [Theory]
+    [InlineData("MobileBase")]
+    [InlineData("ForwardBase")]
+    public void LosingTheCommanderOrTheForwardBaseReturnsToTheHubWithoutLoot(string lost)
+    {
+        Launch(MapTypes.G_Basekill);
+        Hit(Engine.Objects.First(g => g.name == lost).GetComponent<WorldObject>(), 1e6f);
+        Engine.Run(3.5f);
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.False(SPDatabase.current.generateLoot);
+    }
+
+    [Fact]
+    public void AbortingFromTheSettingsMenuReturnsToTheHubWithoutLoot()
+    {
+        Launch(MapTypes.G_Basekill);
+        Commands.Run("key Map");
+        Assert.Equal("ok", Commands.Run("click Settings"));
+        Engine.Run(1f);
+        Assert.Equal("ok", Commands.Run("click AbortMission"));
+        Engine.Step();
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.False(SPDatabase.current.generateLoot);
+        Assert.Equal(1f, Time.timeScale);
+    }
+}
+
+/// <summary>The rules that combat rests on, on a station of the intro mission.</summary>
+public class CombatRulesTests
+{
+    /// <summary>A dormant station with plain defences: armour 50, deflector 20 over 50, ballistic resist 100.</summary>
+    static ProductionBase Target(float shield, float hp)
+    {
+        World.Start();
+        World.PassTitle();
+        var station = Engine.Objects.First(g => g.name == "Station0").GetComponent<ProductionBase>();
+        station.armorRating = 50f;
+        station.currentDef[(int)Def_Values.Deflector_Rating] = 20f;
+        station.currentDef[(int)Def_Values.Deflector_Theshold] = 50f;
+        station.currentDef[(int)Def_Values.Ballistic_Resist_Rating] = 100f;
+        station.currentDef[(int)Def_Values.Energy_Resist_Rating] = 0f;
+        station.currentDef[(int)Def_Values.DMG_Resist] = 0f;
+        station.currentDef[(int)Def_Values.Supression_Resist] = 0f;
+        station.energyShield = shield;
+        station.hitPoints = hp;
+        return station;
+    }
+
+    static float[] Damage(float ballistic, float energy = 0f, float ballisticPenetration = 0f)
+    {
+        var d = new float[18];
+        d[0] = ballistic;
+        d[4] = energy;
+        d[2] = ballisticPenetration;
+        return d;
+    }
+
+    [Fact]
+    public void ArmourDeflectorAndResistsTakeTheirShareBeforeTheShield()
+    {
+        var s = Target(1000f, 1000f);
+        // 150 ballistic: armour 50 * 0.2 = 10, deflection min((150 - 50) * 0.5, 20) = 20, resist 150 * 100 / 200 = 75.
+        s.TakeDamage(Damage(150f), new bool[7], null);
+        Assert.Equal(955f, s.energyShield, 3);
+        Assert.Equal(1000f, s.hitPoints, 3);
+        // Flat penetration 50 leaves resist 50: 150 * 50 / 150 = 50, so 70 gets through.
+        s.TakeDamage(Damage(150f, 0f, 50f), new bool[7], null);
+        Assert.Equal(885f, s.energyShield, 3);
+        // Energy meets no resist: 40 - 10 armour = 30; a hit under the threshold is not deflected.
+        s.TakeDamage(Damage(0f, 40f), new bool[7], null);
+        Assert.Equal(855f, s.energyShield, 3);
+        // A hit all armour takes does nothing.
+        s.TakeDamage(Damage(0f, 10f), new bool[7], null);
+        Assert.Equal(855f, s.energyShield, 3);
+    }
+
+    [Fact]
+    public void TheShieldTakesHitsFirstAndABrokenShieldPassesTheRestToHitPoints()
+    {
+        var s = Target(20f, 1000f);
+        s.TakeDamage(Damage(150f), new bool[7], null);
+        Assert.Equal(0f, s.energyShield);
+        Assert.Equal(975f, s.hitPoints, 3);
+        Assert.False(s.shielded);
+        s.TakeDamage(Damage(150f), new bool[7], null);
+        Assert.Equal(930f, s.hitPoints, 3);
+    }
+
+    [Fact]
+    public void StatusPoolsSuppressAUnitWhileRecentDamagePassesAThirdOfItsHitPoints()
+    {
+        var s = Target(100000f, 1000f);
+        s.TakeDamage(Damage(300f), new bool[7], null);
+        Assert.DoesNotContain(s.supressionMod, s.debuffs);
+        Assert.Equal(300f, s.supressionPool, 3);
+        s.TakeDamage(Damage(100f), new bool[7], null);
+        Assert.Contains(s.supressionMod, s.debuffs);
+        Assert.Equal(0.5f, s.currentMod[(int)Mod_Subclass_Value.DMG_Scale], 3);
+        Engine.Run(5.5f);
+        Assert.Equal(0f, s.supressionPool, 3);
+        Assert.DoesNotContain(s.supressionMod, s.debuffs);
+    }
+
+    [Fact]
+    public void TheAISpendsABudgetThatGrowsWithTensionAndDangerOnTheTiersItsIntensityOpens()
+    {
+        World.Start();
+        World.PassTitle();
+        var ai = AI.current;
+        ai.defenderPower = 20f;
+        SPDatabase.current.dangerLevel = 10;
+        float CostOf(ItemTypes t) { return GameObjectList.current.GetUnit(t).cost; }
+
+        var low = ai.GenerateSpawnList(0).ToList();
+        Assert.Equal(352f, ai.resourcePool, 3);
+        Assert.All(low, t => Assert.Contains(t, ai.t1));
+        float left = 0.6f * 352f - low.Sum(CostOf);
+        Assert.InRange(left, 0.01f, ai.t1Cost.Max());
+
+        var higher = ai.GenerateSpawnList(3);
+        Assert.Contains(higher, t => ai.t2.Contains(t));
+        Assert.DoesNotContain(higher, t => ai.t3.Contains(t));
     }
 }
