@@ -141,6 +141,7 @@ public class ProductionBase : Building {
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
             guardian.baseBool = GameManager.current.mapBools;
+            guardian.player = player;
             // The guardian's baseBool is the shared map array, so setting entry 39 here also sets
             // it for every object using mapBools.
             guardian.baseBool[39] = true;
@@ -155,6 +156,7 @@ public class ProductionBase : Building {
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
             guardian.baseBool = GameManager.current.mapBools;
+            guardian.player = player;
             guardian.baseBool[39] = true;
             guardian.FocusTarget(MobileBase.current);
             guardian.DeployWithDelay(5);
@@ -167,6 +169,7 @@ public class ProductionBase : Building {
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
             guardian.baseBool = GameManager.current.mapBools;
+            guardian.player = player;
             guardian.baseBool[39] = true;
             guardian.FocusTarget(MobileBase.current);
             guardian.DeployWithDelay(5);

@@ -9,12 +9,6 @@ public class MissionTests
     /// <summary>The intro mission as a new player reaches it: the title's two clicks, then the load.</summary>
     static void Intro()
     {
-        // What a new process starts with: the game's statics that outlive scenes.
-        GameManager.paused = false;
-        AbilityButton.choosingTarget = false;
-        Weapons.guidedWeapon = Weapons.coolDownWeapon = 0;
-        RTS.AIDetection.fullCollection.Clear();
-        RTS.AIDetection.buildings.Clear();
         World.Start();
         Commands.Run("leftclick");
         Engine.Run(30f);
@@ -255,6 +249,17 @@ public class MissionTests
         var relay = Assert.Single(Human.current.stations);
         Assert.True(relay.gameObject.activeSelf);
         Assert.Equal(2, DialogueSystem.current.recallCharges);
+    }
+
+    [Fact]
+    public void AStationWithTheGuardianPerkDropsAGuardianOfItsOwnSide()
+    {
+        Launch(MapTypes.G_Basekill);
+        var station = Station(0);
+        station.currentBPerks[13] = true;
+        station.Invoke("SummonGardian", 0f);
+        Engine.Run(6f);
+        Assert.True(Taken(station.player, ItemTypes.Ballistic_Guaridan).Single().gameObject.activeSelf);
     }
 
     [Fact]

@@ -8,21 +8,10 @@ public class MissionTypeTests
 {
     static DialogueSystem Dialogue { get { return DialogueSystem.current; } }
 
-    /// <summary>A new player's start with the game's statics as a new process has them.</summary>
-    static void Fresh()
-    {
-        GameManager.paused = false;
-        AbilityButton.choosingTarget = false;
-        Weapons.guidedWeapon = Weapons.coolDownWeapon = 0;
-        RTS.AIDetection.fullCollection.Clear();
-        RTS.AIDetection.buildings.Clear();
-        World.Start();
-    }
-
     /// <summary>The hub with the campaign at progress, then the two clicks on the slot picked (its map changed first, as a decree would).</summary>
     static void FromHub(CampainMission progress, Func<MapSlot, bool> pick, Action<BaseMap> change = null)
     {
-        Fresh();
+        World.Start();
         World.PassTitle();
         SPDatabase.current.campainProgress = progress;
         Application.LoadLevel(1);
@@ -206,7 +195,7 @@ public class MissionTypeTests
     [Fact]
     public void TheIntroTutorialsHintsAndTriggersRunInOrderOnAFreshGame()
     {
-        Fresh();
+        World.Start();
         Commands.Run("leftclick");
         Engine.Run(30f);
         Commands.Run("leftclick");
@@ -241,6 +230,10 @@ public class MissionTypeTests
 
         Commands.Run("key Ability 1");
         Assert.True(StartUpHelp.abilityHelp == null);
+        DriveTo(new Vector3(-197f, 0f, 65f), 1f);
+        // The wall at the edge: its line (kept in the dialogue log) and the ascii effect.
+        Assert.Contains(Engine.Objects, g => g.GetComponent<UnityEngine.UI.Text>()?.text == "[hitInvisWall]");
+        Assert.True(MainCam.current.GetComponent<AsciiImageEffect.Ascii>().enabled);
     }
 
     [Fact]

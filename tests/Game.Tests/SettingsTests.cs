@@ -23,7 +23,6 @@ public class SettingsTests
     /// <summary>The campaign's Space_Mission launched from the hub map, with both bases dropped and the HUD up.</summary>
     static void Mission()
     {
-        GameManager.paused = false; // as a new process has it: the static outlives World.Start
         World.Start();
         World.PassTitle();
         Db.campainProgress = CampainMission.Space_Mission;
