@@ -80,6 +80,8 @@ public static class Commands
                 return "ok";
             case "screen":
                 return Screen();
+            case "buttons":
+                return string.Join("\n", Buttons().Select(b => b.gameObject.name).Distinct()) + "\n--";
             case "level":
                 return "scene " + Application.loadedLevel;
             default:
@@ -102,13 +104,19 @@ public static class Commands
     /// <summary>What the EventSystem does when the player clicks the button on the object NAME.</summary>
     static string Click(string name)
     {
-        var button = Engine.Objects.Where(g => g.name == name && g.activeInHierarchy)
-            .Select(g => g.GetComponent<UnityEngine.UI.Button>()).FirstOrDefault(b => b != null && b.enabled && b.interactable);
+        var button = Buttons().FirstOrDefault(b => b.gameObject.name == name);
         if (button == null)
             return "no active button named " + name;
         button.onClick.Invoke();
         Engine.Step();
         return "ok";
+    }
+
+    /// <summary>The buttons the player can click now.</summary>
+    static System.Collections.Generic.IEnumerable<UnityEngine.UI.Button> Buttons()
+    {
+        return Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<UnityEngine.UI.Button>())
+            .Where(b => b != null && b.enabled && b.interactable);
     }
 
     /// <summary>Every active UI Text: the only picture of the screen that this host gives.</summary>

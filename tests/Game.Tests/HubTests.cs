@@ -4,6 +4,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static World;
 
 public class HubTests
 {
@@ -37,9 +38,7 @@ public class HubTests
         Engine.Run(20f);
     }
 
-    static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
     static string Text(string name) { return Find(name).GetComponent<Text>().text; }
-    static void Click(string name) { Assert.Equal("ok", Commands.Run("click " + name)); }
     static void Twice(string name) { Click(name); Click(name); }
     static BaseMap Map(string name) { return Find(name).GetComponent<MapSlot>().thisMap; }
     static int[] Decrees() { return new[] { Db.decreeInsight, Db.decreeObedience, Db.decreeBetrayal, Db.decreeChaos }; }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static World;
 
 /// <summary>The mission jobs, run from the player's input through the host's mission builders and loop.</summary>
 public class MissionTests
@@ -35,25 +36,6 @@ public class MissionTests
         Engine.Run(6f);
     }
 
-    /// <summary>Holds the movement keys toward a point until the commander is within reach of it.</summary>
-    static void DriveTo(Vector3 p, float within)
-    {
-        for (int i = 0; i < 500; i++)
-        {
-            Vector3 d = p - MobileBase.current.transform.position;
-            d.y = 0f;
-            foreach (string k in new[] { "W", "A", "S", "D" })
-                Commands.Run("keyup " + k);
-            if (d.magnitude < within)
-                return;
-            if (Math.Abs(d.z) > 1f)
-                Commands.Run(d.z > 0 ? "keydown W" : "keydown S");
-            if (Math.Abs(d.x) > 1f)
-                Commands.Run(d.x > 0 ? "keydown D" : "keydown A");
-            Engine.Run(0.2f);
-        }
-    }
-
     static void MouseOn(Camera cam, Vector3 world)
     {
         Vector3 s = cam.WorldToScreenPoint(world);
@@ -67,16 +49,6 @@ public class MissionTests
     }
 
     static string Error { get { return ErrorText.current.GetComponent<UnityEngine.UI.Text>().text; } }
-
-    static ProductionBase Station(int i) { return Engine.Objects.First(g => g.name == "Station" + i).GetComponent<ProductionBase>(); }
-
-    /// <summary>A hit of the given ballistic damage from nowhere, the way every weapon delivers it.</summary>
-    static void Hit(WorldObject target, float ballistic)
-    {
-        var dmg = new float[18];
-        dmg[0] = ballistic;
-        target.TakeDamage(dmg, new bool[7], null);
-    }
 
     /// <summary>An item of the given type as a decree-free drop would have it, equipped in ability slot 0.</summary>
     static void EquipAbility(ItemTypes type)

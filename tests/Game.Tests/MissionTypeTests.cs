@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static World;
 
 /// <summary>Each mission type won by its own objective, the campaign's advance, a pool map, the intro's tutorial and the Union.</summary>
 public class MissionTypeTests
@@ -31,37 +32,9 @@ public class MissionTypeTests
         Assert.Equal(mission, SPDatabase.current.currentMission);
     }
 
-    static void DriveTo(Vector3 p, float within)
-    {
-        for (int i = 0; i < 500; i++)
-        {
-            Vector3 d = p - MobileBase.current.transform.position;
-            d.y = 0f;
-            foreach (string k in new[] { "W", "A", "S", "D" })
-                Commands.Run("keyup " + k);
-            if (d.magnitude < within)
-                return;
-            if (Math.Abs(d.z) > 1f)
-                Commands.Run(d.z > 0 ? "keydown W" : "keydown S");
-            if (Math.Abs(d.x) > 1f)
-                Commands.Run(d.x > 0 ? "keydown D" : "keydown A");
-            Engine.Run(0.2f);
-        }
-    }
-
     static T[] All<T>() where T : Component
     {
         return Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<T>()).Where(c => c != null).ToArray();
-    }
-
-    static ProductionBase Station(int i) { return Engine.Objects.First(g => g.name == "Station" + i).GetComponent<ProductionBase>(); }
-
-    /// <summary>A hit of ballistic damage from nowhere, the way every weapon delivers it.</summary>
-    static void Hit(WorldObject target, float ballistic)
-    {
-        var dmg = new float[18];
-        dmg[0] = ballistic;
-        target.TakeDamage(dmg, new bool[7], null);
     }
 
     static void Kill(WorldObject target)

@@ -2,13 +2,12 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static World;
 
 /// <summary>The settings menu in the hub and the missions, and the key hints, through the host's builders and clicks.</summary>
 public class SettingsTests
 {
     static SPDatabase Db { get { return SPDatabase.current; } }
-    static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
-    static void Click(string name) { Assert.Equal("ok", Commands.Run("click " + name)); }
 
     /// <summary>A start on the folder, the title passed, then the hub (a saved game loads it; a new one goes by the intro).</summary>
     static void Hub(string folder = null)

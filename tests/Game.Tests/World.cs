@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Starts the game as the host does, with a fresh PlayerPrefs folder and a seeded Random.</summary>
@@ -44,4 +45,37 @@ public static class World
         Commands.Run("leftclick");
         Engine.Run(25f);
     }
+
+    /// <summary>Holds the movement keys toward a point until the commander is within reach of it.</summary>
+    public static void DriveTo(Vector3 p, float within)
+    {
+        for (int i = 0; i < 500; i++)
+        {
+            Vector3 d = p - MobileBase.current.transform.position;
+            d.y = 0f;
+            foreach (string k in new[] { "W", "A", "S", "D" })
+                Commands.Run("keyup " + k);
+            if (d.magnitude < within)
+                return;
+            if (Math.Abs(d.z) > 1f)
+                Commands.Run(d.z > 0 ? "keydown W" : "keydown S");
+            if (Math.Abs(d.x) > 1f)
+                Commands.Run(d.x > 0 ? "keydown D" : "keydown A");
+            Engine.Run(0.2f);
+        }
+    }
+
+    /// <summary>A hit of the given ballistic damage from nowhere, the way every weapon delivers it.</summary>
+    public static void Hit(WorldObject target, float ballistic)
+    {
+        var dmg = new float[18];
+        dmg[0] = ballistic;
+        target.TakeDamage(dmg, new bool[7], null);
+    }
+
+    public static ProductionBase Station(int i) { return Engine.Objects.First(g => g.name == "Station" + i).GetComponent<ProductionBase>(); }
+
+    public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
+
+    public static void Click(string name) { Xunit.Assert.Equal("ok", Commands.Run("click " + name)); }
 }
