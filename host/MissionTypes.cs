@@ -63,7 +63,7 @@ public static class MissionTypes
         var spawn = Prefabs.Body<ObliskSpawn>("Unit_V_ObeliskSpawn", Prefabs.Holder, false, ItemTypes.Unit_V_ObeliskSpawn, 600, 200, 10, 1.2f);
         spawn.baseMoveSpeed = 5f; spawn.cost = 100f;
         spawn.GetComponent<NavMeshAgent>().speed = 5f;
-        Prefabs.Gun<Cannon>("ObeliskSpawnGun", spawn.transform, true, ItemTypes.Unit_V_ObeliskSpawn, 0, 25, 0, 20, 1.5f);
+        Prefabs.Gun<ObeliskGun>("ObeliskSpawnGun", spawn.transform, true, ItemTypes.Unit_V_ObeliskSpawn, 0, 25, 0, 20, 1.5f);
         var truck = Prefabs.Body<SupplyTruck>("AI_SupplyTruck", Prefabs.Holder, false, ItemTypes.AI_SupplyTruck, 600, 200, 10, 1.5f);
         truck.baseMoveSpeed = 5f; truck.cost = 100f;
         truck.GetComponent<NavMeshAgent>().speed = 5f;

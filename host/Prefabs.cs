@@ -51,35 +51,112 @@ public static class Prefabs
     /// <summary>A weapon: W is the weapon class; damage by type, range in units, recharge in seconds.</summary>
     public static W Gun<W>(string name, Transform parent, bool active, ItemTypes type, float b, float e, float r, float range, float recharge) where W : Weapons
     {
+        return (W)Gun(typeof(W), name, parent, active, type, b, e, r, range, recharge);
+    }
+
+    /// <summary>The weapon with the inspector fields its class reads: lines, muzzles, visuals, drones; art as blanks.</summary>
+    static Weapons Gun(Type cls, string name, Transform parent, bool active, ItemTypes type, float b, float e, float r, float range, float recharge)
+    {
         var go = Obj(name, parent, active);
-        if (typeof(W) == typeof(MachineGun))
-            Add<LineRenderer>(go);
-        var w = go.AddComponent<W>();
+        if (cls == typeof(MachineGun) || cls == typeof(RailGun) || typeof(BeamGun).IsAssignableFrom(cls))
+            Add<LineRenderer>(go, l => l.enabled = false);
+        var w = (Weapons)go.AddComponent(cls);
         w.weaponType = type; w.bWeaponDMG = b; w.eWeaponDMG = e; w.rWeaponDMG = r;
         w.weaponRange = range; w.weaponRechargeTime = recharge; w.weaponAimSpeed = 360f;
-        w.recoilStats = new Weapons.RecoilManager();
+        w.recoilStats = new Weapons.RecoilManager { recoilEntity = Obj("Barrel", go.transform).transform, recoilStrength = 0.2f };
         w.structuralWeapon = new Weapons.AITower();
         w.fancyEffects = new FancyEffects();
         w.source = Add<AudioSource>(go);
         w.fire = Clip();
-        w.fireLight = Add<Light>(Obj("Light", go.transform));
+        w.fireLight = Add<Light>(Obj("Light", go.transform), l => l.enabled = false);
         w.gunTip = Obj("GunTip", go.transform).transform;
         w.gunTip.localPosition = new Vector3(0f, 0.5f, 0.5f);
-        var cannon = w as Cannon;
-        if (cannon != null)
-            cannon.explosion = Explosions.Med_ShotImpact;
+        w.p = Add<ParticleSystem>(Obj("Muzzle", go.transform));
+        switch (w)
+        {
+            case Cannon c:
+                c.explosion = Explosions.Med_ShotImpact;
+                break;
+            case DualCannon d:
+                d.explosion = Explosions.Med_ShotImpact;
+                d.recoilStats2 = new Weapons.RecoilManager { recoilEntity = Obj("Barrel2", go.transform).transform, recoilStrength = 0.2f };
+                d.fireLight2 = Add<Light>(Obj("Light2", go.transform), l => l.enabled = false);
+                d.p2 = Add<ParticleSystem>(Obj("Muzzle2", go.transform));
+                break;
+            case RailGun rail:
+                rail.fadeSpeed = 2f;
+                rail.hitEffect = Add<ParticleSystem>(Obj("RailHit", holder));
+                rail.directedMussleFire = MuzzleFlash();
+                break;
+            case BeamGun beam:
+                beam.hitEmit = Obj("HitEmit", go.transform).transform;
+                Add<ParticleSystem>(beam.hitEmit.gameObject);
+                break;
+            case CutBeam cut:
+                // The beam's line object is the gun tip, shown while the beam burns.
+                cut.gunTip.gameObject.SetActive(false);
+                cut.InnerLaserLineRender = Add<LineRenderer>(Obj("Inner", cut.gunTip));
+                cut.OuterLaserLineRender = Add<LineRenderer>(Obj("Outer", cut.gunTip));
+                cut.hitEmit = Obj("HitEmit", cut.gunTip).transform;
+                cut.LaserBeamColor = Color.white; cut.LaserYBeamMaterial = Material(); cut.ScrollSpeed = 1f;
+                break;
+            case FanGun fan:
+                fan.fanVisual = Obj("Fan", go.transform);
+                fan.fanRenderer = Add<MeshRenderer>(fan.fanVisual);
+                fan.fadeSpeed = 1f;
+                break;
+            case DroneHub hub:
+                hub.drone = Obj("MiniGunDrone", holder, false);
+                Add<AudioSource>(hub.drone);
+                Add<LineRenderer>(hub.drone, l => l.enabled = false);
+                Add<MiniGunDrone>(hub.drone, m => m.moveSpeed = 10f);
+                break;
+            case EnergyBurst _:
+                break;
+            case Turret t:
+                t.directedMussleFire = MuzzleFlash();
+                break;
+        }
         return w;
     }
 
-    /// <summary>The plainest gun of a kind: missiles for missile kinds, energy bolts for the projectile turret, else a direct-hit cannon.</summary>
+    /// <summary>The muzzle flash a gun copies for itself (Weapons.directedMussleFire).</summary>
+    static ParticleController MuzzleFlash()
+    {
+        var go = Obj("MuzzleFlash", holder);
+        Add<ParticleSystem>(Obj("Flash", go.transform));
+        return Add<ParticleController>(go);
+    }
+
+    /// <summary>
+    /// The game's weapon class of each item type, as its item name, tags and description say
+    /// (BaseItem.AllocateTags). The guardians, the fortress and the bosses have no item: theirs by
+    /// name and damage type, the heavy ballistic ones the two-barrelled cannon.
+    /// </summary>
+    static readonly Dictionary<ItemTypes, Type> classOf = new Dictionary<ItemTypes, Type>
+    {
+        { ItemTypes.Weapon, typeof(Cannon) }, { ItemTypes.Weapon_MachineGun, typeof(MachineGun) }, { ItemTypes.Weapon_Railgun, typeof(RailGun) },
+        { ItemTypes.Weapon_TurretGun, typeof(Turret) }, { ItemTypes.Weapon_MissleGun, typeof(Misslecannon) }, { ItemTypes.Weapon_OrbGun, typeof(OrbGun) },
+        { ItemTypes.Weapon_GroundBeam, typeof(GroundBeamGun) }, { ItemTypes.Weapon_CutBeamGun, typeof(CutBeam) }, { ItemTypes.Weapon_FanGun, typeof(FanGun) },
+        { ItemTypes.Weapon_SpikeGun, typeof(SpikeGun) }, { ItemTypes.Weapon_BeamGun, typeof(BeamGun) }, { ItemTypes.Weapon_Drone_MiniGun, typeof(DroneHub) },
+        { ItemTypes.Unit_V_BasicBallisticTank, typeof(Cannon) }, { ItemTypes.Unit_V_Tank, typeof(Turret) }, { ItemTypes.Unit_I_Infant, typeof(RailGun) },
+        { ItemTypes.Unit_I_Minigun, typeof(MachineGun) }, { ItemTypes.Unit_I_EnergyGun, typeof(Turret) }, { ItemTypes.Unit_V_BasicRailTank, typeof(RailGun) },
+        { ItemTypes.Unit_V_MachineGunTank, typeof(MachineGun) }, { ItemTypes.Unit_V_BeamTank, typeof(BeamGun) }, { ItemTypes.Unit_V_OrbTank, typeof(OrbGun) },
+        { ItemTypes.Unit_V_GroundBeamTank, typeof(GroundBeamGun) }, { ItemTypes.Unit_V_CutBeamTank, typeof(CutBeam) }, { ItemTypes.Unit_V_MissleTank, typeof(Misslecannon) },
+        { ItemTypes.Unit_V_FanTank, typeof(FanGun) }, { ItemTypes.Unit_V_SpikeTank, typeof(SpikeGun) }, { ItemTypes.Unit_V_MinigunDroneTank, typeof(DroneHub) },
+        { ItemTypes.Ballistic_Guaridan, typeof(DualCannon) }, { ItemTypes.Energy_Guaridan, typeof(BeamGun) }, { ItemTypes.Rail_Guaridan, typeof(RailGun) },
+        { ItemTypes.BasicFortress, typeof(DualCannon) },
+        { ItemTypes.Building_CannonTurret, typeof(Cannon) }, { ItemTypes.Building_RailTurret, typeof(RailGun) }, { ItemTypes.Building_EnergyProjTurret, typeof(Turret) },
+        { ItemTypes.Building_BeamTurret, typeof(BeamGun) }, { ItemTypes.Building_MissleTurret, typeof(Misslecannon) }, { ItemTypes.Building_MachineGun, typeof(MachineGun) },
+        { ItemTypes.Building_CutbeamTurret, typeof(CutBeam) }, { ItemTypes.Building_FanGunTurret, typeof(FanGun) }, { ItemTypes.Energy_Ball_Turret, typeof(OrbGun) },
+        { ItemTypes.Building_SpikeTurret, typeof(SpikeGun) }, { ItemTypes.Building_MinigunDroneTurret, typeof(DroneHub) },
+        { ItemTypes.GiantBallisticTank, typeof(DualCannon) }, { ItemTypes.SwarmLord, typeof(DroneHub) }, { ItemTypes.SpikeLord, typeof(SpikeGun) },
+    };
+
+    /// <summary>The gun of a unit, building or boss kind: the class its item type carries.</summary>
     static Weapons GunFor(ItemTypes type, Transform parent, bool active, float b, float e, float r, float range, float recharge)
     {
-        string name = type.ToString();
-        if (name.Contains("Missle"))
-            return Gun<Misslecannon>(name + "Gun", parent, active, type, b, e, r, range, recharge);
-        if (name.Contains("EnergyProj") || name.Contains("TurretGun"))
-            return Gun<Turret>(name + "Gun", parent, active, type, b, e, r, range, recharge);
-        return Gun<Cannon>(name + "Gun", parent, active, type, b, e, r, range, recharge);
+        return Gun(classOf[type], type + "Gun", parent, active, type, b, e, r, range, recharge);
     }
 
     /// <summary>A unit of an ItemTypes kind, with one weapon; damage type given by b/e/r.</summary>
@@ -158,10 +235,11 @@ public static class Prefabs
         beacon = Beacon();
         var units = new List<WorldObject>
         {
-            // type, hp, shield, armor, radius, speed, cost, ballistic, energy, rail, range, recharge
+            // type, hp, shield, armor, radius, speed, cost, ballistic, energy, rail, range, recharge (the
+            // damage type the item's tags name)
             UnitOf<Tank>(ItemTypes.Unit_V_BasicBallisticTank, 400, 100, 10, 1f, 6, 150, 12.5f, 0, 0, 20, 1.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_Tank, 500, 150, 15, 1.2f, 6, 300, 15, 0, 0, 22, 1.5f),
-            UnitOf<Infantry>(ItemTypes.Unit_I_Infant, 150, 50, 0, 0.5f, 5, 80, 4, 0, 0, 15, 0.6f),
+            UnitOf<Tank>(ItemTypes.Unit_V_Tank, 500, 150, 15, 1.2f, 6, 300, 0, 15, 0, 22, 1.5f),
+            UnitOf<Infantry>(ItemTypes.Unit_I_Infant, 150, 50, 0, 0.5f, 5, 80, 0, 0, 4, 15, 0.6f),
             UnitOf<Infantry>(ItemTypes.Unit_I_Minigun, 150, 50, 0, 0.5f, 5, 80, 2.5f, 0, 0, 15, 0.3f),
             UnitOf<Infantry>(ItemTypes.Unit_I_EnergyGun, 150, 50, 0, 0.5f, 5, 80, 0, 5, 0, 15, 0.8f),
             UnitOf<Tank>(ItemTypes.Unit_V_BasicRailTank, 400, 100, 10, 1f, 6, 500, 0, 0, 20, 28, 2.5f),
@@ -169,10 +247,10 @@ public static class Prefabs
             UnitOf<Tank>(ItemTypes.Unit_V_BeamTank, 450, 150, 10, 1f, 6, 500, 0, 15, 0, 20, 1.5f),
             UnitOf<Tank>(ItemTypes.Unit_V_OrbTank, 500, 150, 10, 1.2f, 5, 800, 0, 20, 0, 18, 2f),
             UnitOf<Tank>(ItemTypes.Unit_V_GroundBeamTank, 500, 150, 10, 1.2f, 5, 600, 0, 17.5f, 0, 22, 2f),
-            UnitOf<Tank>(ItemTypes.Unit_V_CutBeamTank, 500, 150, 10, 1.2f, 5, 600, 0, 22.5f, 0, 16, 2f),
+            UnitOf<Tank>(ItemTypes.Unit_V_CutBeamTank, 500, 150, 10, 1.2f, 5, 600, 0, 0, 22.5f, 16, 2f),
             UnitOf<Tank>(ItemTypes.Unit_V_MissleTank, 500, 150, 10, 1.2f, 5, 800, 17.5f, 0, 0, 30, 2f),
             UnitOf<Tank>(ItemTypes.Unit_V_FanTank, 500, 150, 10, 1.2f, 5, 600, 0, 0, 15, 16, 1.5f),
-            UnitOf<Tank>(ItemTypes.Unit_V_SpikeTank, 600, 200, 15, 1.2f, 5, 1500, 0, 0, 20, 20, 1.5f),
+            UnitOf<Tank>(ItemTypes.Unit_V_SpikeTank, 600, 200, 15, 1.2f, 5, 1500, 0, 20, 0, 20, 1.5f),
             UnitOf<DroneTank>(ItemTypes.Unit_V_MinigunDroneTank, 600, 200, 15, 1.2f, 5, 1000, 5, 0, 0, 20, 0.5f),
             UnitOf<Tank>(ItemTypes.Ballistic_Guaridan, 2000, 500, 30, 2f, 5, 1500, 30, 0, 0, 25, 1.5f),
             UnitOf<Tank>(ItemTypes.Energy_Guaridan, 2000, 500, 30, 2f, 5, 1500, 0, 30, 0, 25, 1.5f),
@@ -184,10 +262,10 @@ public static class Prefabs
             TurretOf<BeamTurret>(ItemTypes.Building_BeamTurret, 3, 0, 17.5f, 0, 30, 1.5f),
             TurretOf<Building>(ItemTypes.Building_MissleTurret, 8, 20, 0, 0, 35, 2f),
             TurretOf<Building>(ItemTypes.Building_MachineGun, 11, 5, 0, 0, 30, 0.3f),
-            TurretOf<Building>(ItemTypes.Building_CutbeamTurret, 13, 0, 22.5f, 0, 25, 2f),
+            TurretOf<Building>(ItemTypes.Building_CutbeamTurret, 13, 0, 0, 22.5f, 25, 2f),
             TurretOf<Building>(ItemTypes.Building_FanGunTurret, 16, 0, 0, 17.5f, 25, 1.5f),
             TurretOf<EnergyBallTurret>(ItemTypes.Energy_Ball_Turret, 18, 0, 25, 0, 30, 2f),
-            TurretOf<Building>(ItemTypes.Building_SpikeTurret, 20, 0, 0, 22.5f, 30, 1.5f),
+            TurretOf<Building>(ItemTypes.Building_SpikeTurret, 20, 0, 22.5f, 0, 30, 1.5f),
             TurretOf<Building>(ItemTypes.Building_MinigunDroneTurret, 20, 6, 0, 0, 30, 0.5f),
             BombOf<EnergyBurstBomb>(ItemTypes.Bomb_EnergyBurst, t => new UnitAugmentations { energyBurst = Burst(t) }),
             BombOf<RailCrossBomb>(ItemTypes.Bomb_RailCross, t => new UnitAugmentations { railCross = Cross(t) }),
@@ -200,25 +278,18 @@ public static class Prefabs
         {
             var boss = Body<Boss>(t.ToString(), holder, false, t, 10000, 3000, 40, 3f);
             boss.baseMoveSpeed = 4f; boss.cost = 2000f;
-            Gun<Cannon>(t + "Gun", boss.transform, true, t, 100, 0, 0, 30, 2f);
+            float energy = t == ItemTypes.SpikeLord ? 100 : 0;
+            GunFor(t, boss.transform, true, 100 - energy, energy, 0, 30, 2f);
             return boss.gameObject;
         }).ToArray();
 
-        // The commander's weapons: machine gun, projectile turret and missiles as their classes, the
-        // others as the plainest gun of their damage type.
+        // The commander's weapons, each of its item type's class.
         list.coreWeapons = new[]
         {
-            Gun<MachineGun>("Weapon_MachineGun", holder, false, ItemTypes.Weapon_MachineGun, 20, 0, 0, 30, 0.2f).gameObject,
-            Gun<Cannon>("Weapon", holder, false, ItemTypes.Weapon, 40, 0, 0, 30, 1f).gameObject,
-            Gun<Cannon>("Weapon_Railgun", holder, false, ItemTypes.Weapon_Railgun, 0, 0, 80, 40, 2f).gameObject,
-            Gun<Turret>("Weapon_TurretGun", holder, false, ItemTypes.Weapon_TurretGun, 0, 30, 0, 30, 1f).gameObject,
-            Gun<Misslecannon>("Weapon_MissleGun", holder, false, ItemTypes.Weapon_MissleGun, 50, 0, 0, 35, 1.5f).gameObject,
-            Gun<Cannon>("Weapon_OrbGun", holder, false, ItemTypes.Weapon_OrbGun, 0, 50, 0, 25, 1.5f).gameObject,
-            Gun<Cannon>("Weapon_GroundBeam", holder, false, ItemTypes.Weapon_GroundBeam, 0, 45, 0, 30, 1.5f).gameObject,
-            Gun<Cannon>("Weapon_CutBeamGun", holder, false, ItemTypes.Weapon_CutBeamGun, 0, 60, 0, 20, 1.5f).gameObject,
-            Gun<Cannon>("Weapon_FanGun", holder, false, ItemTypes.Weapon_FanGun, 0, 0, 40, 20, 1.2f).gameObject,
-            Gun<Cannon>("Weapon_SpikeGun", holder, false, ItemTypes.Weapon_SpikeGun, 0, 0, 50, 30, 1.2f).gameObject,
-            Gun<Cannon>("Weapon_Drone_MiniGun", holder, false, ItemTypes.Weapon_Drone_MiniGun, 10, 0, 0, 30, 0.3f).gameObject,
+            Core(ItemTypes.Weapon_MachineGun, 20, 0, 0, 30, 0.2f), Core(ItemTypes.Weapon, 40, 0, 0, 30, 1f), Core(ItemTypes.Weapon_Railgun, 0, 0, 80, 40, 2f),
+            Core(ItemTypes.Weapon_TurretGun, 0, 30, 0, 30, 1f), Core(ItemTypes.Weapon_MissleGun, 50, 0, 0, 35, 1.5f), Core(ItemTypes.Weapon_OrbGun, 0, 50, 0, 25, 1.5f),
+            Core(ItemTypes.Weapon_GroundBeam, 0, 45, 0, 30, 1.5f), Core(ItemTypes.Weapon_CutBeamGun, 0, 0, 60, 20, 1.5f), Core(ItemTypes.Weapon_FanGun, 0, 0, 40, 20, 1.2f),
+            Core(ItemTypes.Weapon_SpikeGun, 0, 50, 0, 30, 1.2f), Core(ItemTypes.Weapon_BeamGun, 0, 20, 0, 25, 0.5f), Core(ItemTypes.Weapon_Drone_MiniGun, 10, 0, 0, 30, 0.3f),
         };
         // The stations' tower weapons, by the danger level from which a station may carry them.
         list.towerWeapons = new List<Weapons>
@@ -233,7 +304,7 @@ public static class Prefabs
         list.projectiles = new[]
         {
             Shot<EnergyProjectile>(Projectiles.basic_projectile), Shot<HomeMissle>(Projectiles.homing_missle),
-            Shot<TankProjectile>(Projectiles.Ground_Beam), Shot<TankProjectile>(Projectiles.Sustained_Orb), Shot<TankProjectile>(Projectiles.Spike_Projectile)
+            Shot<GroundBeam>(Projectiles.Ground_Beam), Shot<SustainedOrb>(Projectiles.Sustained_Orb), Shot<SpikeProjectile>(Projectiles.Spike_Projectile)
         };
         list.willGrow = true;
         list.fxList = Enum.GetValues(typeof(Explosions)).Cast<Explosions>().Where(x => x != Explosions.END)
@@ -279,9 +350,14 @@ public static class Prefabs
         tier.turrets = units.Where(u => u is Building).ToList();
     }
 
+    static GameObject Core(ItemTypes type, float b, float e, float r, float range, float recharge)
+    {
+        return Gun(classOf[type], type.ToString(), holder, false, type, b, e, r, range, recharge).gameObject;
+    }
+
     static Weapons Tower(ItemTypes type, int level, float b, float e, float r)
     {
-        var w = Gun<Cannon>(type + "Tower", holder, false, type, b, e, r, 30, 1.5f);
+        var w = Gun(classOf[type], type + "Tower", holder, false, type, b, e, r, 30, 1.5f);
         w.structuralWeapon = new Weapons.AITower { positionOffset = Vector3.up, towerLevel = level, rarity = 20 };
         return w;
     }
@@ -338,9 +414,22 @@ public static class Prefabs
         Add<AudioSource>(go);
         Add<TrailRenderer>(Obj("Trail", go.transform));
         Add<P>(go, p => { p.projType = kind; p.velocity = 30f; p.size = 0.5f; p.impactFX = Explosions.Small_ShotImpact; });
-        var missile = go.GetComponent<HomeMissle>();
-        if (missile != null)
-            missile.tiltAngle = 30;
+        switch (go.GetComponent<P>())
+        {
+            case HomeMissle missile:
+                missile.tiltAngle = 30;
+                break;
+            case GroundBeam beam:
+                // A beam sweeps across the aim point, hurting what it passes each pulse.
+                Add<LineRenderer>(go);
+                beam.source = go.GetComponent<AudioSource>();
+                beam.volLowRange = 0.5f; beam.volHighRange = 1f; beam.lowPitchRange = 0.75f; beam.highPitchRange = 1.5f;
+                beam.velocity = 10f; beam.size = 1f; beam.dMGIntervals = 0.5f;
+                break;
+            case SustainedOrb orb:
+                orb.velocity = 10f; orb.dMGIntervals = 0.5f;
+                break;
+        }
         return go;
     }
 

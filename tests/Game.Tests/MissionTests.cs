@@ -50,14 +50,16 @@ public class MissionTests
 
     static string Error { get { return ErrorText.current.GetComponent<UnityEngine.UI.Text>().text; } }
 
-    /// <summary>An item of the given type as a decree-free drop would have it, equipped in ability slot 0.</summary>
-    static void EquipAbility(ItemTypes type)
+    /// <summary>An item of the given type as a decree-free drop would have it.</summary>
+    static BaseItem Item(ItemTypes type)
     {
         var item = new BaseItem(2) { itemType = type };
         typeof(BaseItem).GetMethod("AllocateTags", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(item, null);
         item.ItemCompile();
-        SPDatabase.current.ability[0] = item;
+        return item;
     }
+
+    static void EquipAbility(ItemTypes type) { SPDatabase.current.ability[0] = Item(type); }
 
     [Fact]
     public void MissionStartDropsTheForwardBaseThenTheCommander()
@@ -162,6 +164,39 @@ public class MissionTests
         Assert.Equal(0, button.storedCast);
         Assert.True(Human.current.currentMana <= power - SPDatabase.current.ability[0].cost + 1f);
         Assert.Contains(Engine.Objects, g => g.name == effect && g.activeInHierarchy);
+    }
+
+    /// <summary>damage: 0 ballistic, 1 energy, 2 rail, read from the status pool each type feeds.</summary>
+    [Theory]
+    [InlineData(ItemTypes.Weapon, typeof(Cannon), 0)]
+    [InlineData(ItemTypes.Weapon_MachineGun, typeof(MachineGun), 0)]
+    [InlineData(ItemTypes.Weapon_Railgun, typeof(RailGun), 2)]
+    [InlineData(ItemTypes.Weapon_TurretGun, typeof(Turret), 1)]
+    [InlineData(ItemTypes.Weapon_MissleGun, typeof(Misslecannon), 0)]
+    [InlineData(ItemTypes.Weapon_OrbGun, typeof(OrbGun), 1)]
+    [InlineData(ItemTypes.Weapon_GroundBeam, typeof(GroundBeamGun), 1)]
+    [InlineData(ItemTypes.Weapon_CutBeamGun, typeof(CutBeam), 2)]
+    [InlineData(ItemTypes.Weapon_FanGun, typeof(FanGun), 2)]
+    [InlineData(ItemTypes.Weapon_SpikeGun, typeof(SpikeGun), 1)]
+    [InlineData(ItemTypes.Weapon_BeamGun, typeof(BeamGun), 1)]
+    [InlineData(ItemTypes.Weapon_Drone_MiniGun, typeof(DroneHub), 0)]
+    public void EachCommanderWeaponFiresAtTheAimedStationThroughItsOwnClassAndDamageType(ItemTypes type, Type cls, int damage)
+    {
+        Launch(MapTypes.G_Basekill, 1, () => SPDatabase.current.weapon[0] = Item(type));
+        Assert.Equal(cls, MobileBase.current.GetComponentInChildren<Weapons>().GetType());
+        var station = Station(0);
+        DriveTo(station.transform.position, 15f);
+        float before = station.hitPoints + station.energyShield;
+        Commands.Run("mousedown 0");
+        for (int i = 0; i < 40 && station.hitPoints + station.energyShield == before; i++)
+        {
+            MouseOn(MainCam.current.selfCam, station.transform.position);
+            Engine.Run(0.25f);
+        }
+        Commands.Run("mouseup 0");
+        var pools = new[] { station.supressionPool, station.immobilizationPool, station.piercingPool };
+        Assert.True(station.hitPoints + station.energyShield < before);
+        Assert.All(pools.Select((v, i) => (v, i)), p => Assert.Equal(p.i == damage, p.v > 0f));
     }
 
     [Fact]
