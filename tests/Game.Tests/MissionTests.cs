@@ -7,17 +7,6 @@ using static World;
 /// <summary>The mission jobs, run from the player's input through the host's mission builders and loop.</summary>
 public class MissionTests
 {
-    /// <summary>The intro mission as a new player reaches it: the title's two clicks, then the load.</summary>
-    static void Intro()
-    {
-        World.Start();
-        Commands.Run("leftclick");
-        Engine.Run(30f);
-        Commands.Run("leftclick");
-        for (int i = 0; i < 2000 && Application.loadedLevel != 2; i++)
-            Engine.Step();
-    }
-
     /// <summary>A mission launched from the hub (what MapSlot.Clicked leaves), with both bases dropped.</summary>
     static void Launch(MapTypes map, int danger = 1, Action equip = null)
     {

@@ -168,12 +168,7 @@ public class MissionTypeTests
     [Fact]
     public void TheIntroTutorialsHintsAndTriggersRunInOrderOnAFreshGame()
     {
-        World.Start();
-        Commands.Run("leftclick");
-        Engine.Run(30f);
-        Commands.Run("leftclick");
-        for (int i = 0; i < 2000 && Application.loadedLevel != 2; i++)
-            Engine.Step();
+        Intro();
         Assert.False(ReferenceKeeper.current.abilities[0].gameObject.activeSelf);
         Assert.False(ReferenceKeeper.current.deploymentButtons[0].gameObject.activeSelf);
         Engine.Run(6f);

@@ -46,6 +46,17 @@ public static class World
         Engine.Run(25f);
     }
 
+    /// <summary>The intro mission as a new player reaches it: the title's two clicks, then the load.</summary>
+    public static void Intro()
+    {
+        Start();
+        Commands.Run("leftclick");
+        Engine.Run(30f);
+        Commands.Run("leftclick");
+        for (int i = 0; i < 2000 && Application.loadedLevel != 2; i++)
+            Engine.Step();
+    }
+
     /// <summary>Holds the movement keys toward a point until the commander is within reach of it.</summary>
     public static void DriveTo(Vector3 p, float within)
     {
