@@ -41,6 +41,8 @@ public class StartTests
         db.playerExp = 250f;
         db.campainProgress = CampainMission.Sand_CAH_Mission;
         db.playerSetting.musicV = 0.25f;
+        db.currentSkills.Add(new BaseSkillPoint(5));
+        db.playerBadges[(int)Badge.Killed_Boss] = 3;
         db.Save();
         string save = PlayerPrefs.GetString("save");
         Assert.NotEqual("", save);
@@ -55,5 +57,7 @@ public class StartTests
         Assert.Equal(2, db.playerLevel);
         Assert.Equal(CampainMission.Sand_CAH_Mission, db.campainProgress);
         Assert.Equal(0.25f, db.playerSetting.musicV);
+        Assert.Equal(5, db.currentSkills.Single().skillPointID);
+        Assert.Equal(3, db.playerBadges[(int)Badge.Killed_Boss]);
     }
 }
