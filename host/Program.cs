@@ -11,9 +11,7 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        Scenes.Register();
-        Engine.LoadScene(0);
-        Engine.Step();
+        Start();
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -32,6 +30,14 @@ public static class Program
             }
         }
         return 0;
+    }
+
+    /// <summary>What the program does first: the scene builders registered, then scene 0.</summary>
+    public static void Start()
+    {
+        Scenes.Register();
+        Engine.LoadScene(0);
+        Engine.Step();
     }
 }
 
@@ -112,11 +118,18 @@ public static class Commands
         return "ok";
     }
 
-    /// <summary>The buttons the player can click now.</summary>
+    /// <summary>The buttons the player can click now: active, interactable, and under no CanvasGroup that is not.</summary>
     static System.Collections.Generic.IEnumerable<UnityEngine.UI.Button> Buttons()
     {
         return Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<UnityEngine.UI.Button>())
-            .Where(b => b != null && b.enabled && b.interactable);
+            .Where(b => b != null && b.enabled && b.interactable && Groups(b.transform).All(c => c.interactable));
+    }
+
+    static System.Collections.Generic.IEnumerable<CanvasGroup> Groups(Transform t)
+    {
+        for (; t != null; t = t.parent)
+            if (t.GetComponent<CanvasGroup>() != null)
+                yield return t.GetComponent<CanvasGroup>();
     }
 
     /// <summary>Every active UI Text: the only picture of the screen that this host gives.</summary>

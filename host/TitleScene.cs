@@ -31,6 +31,7 @@ public static class TitleScene
             db.factionSpriteGray = Many(Enum.GetValues(typeof(Factions)).Length, i => Sprite());
             db.maxSlot = 30;
             db.playerSetting = new PlayerSetting();
+            db.campainProgress = CampainMission.Intro_Mission;
             db.inputManager = input;
         });
         Add<GameManager>(controller);

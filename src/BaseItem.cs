@@ -1125,15 +1125,15 @@ public class BaseItem
         }
 
         // Cost is the flat value, scaled by the additive percent and then by the compounded
-        // multiplier. Flat 180, PCT 0.1 and PLV 1.2 give 180 × 1.1 × 1.2 = 237.6. A type with no
+        // multiplier. Flat 180, Percent 0.1 and Scale 1.2 give 180 × 1.1 × 1.2 = 237.6. A type with no
         // ManaCost_Flat costs 0.
         cost = itemValues[(int)Mod_Subclass_Value.ManaCost_Flat] * (1 + itemValues[(int)Mod_Subclass_Value.ManaCost_Percent]) * itemValues[(int)Mod_Subclass_Value.ManaCost_Scale];
 
-        // Delay follows the same pattern as cost. Flat 6, PCT -0.5 and PLV 1 give 3.
+        // Delay follows the same pattern as cost. Flat 6, Percent -0.5 and Scale 1 give 3.
         delay = itemValues[(int)Mod_Subclass_Value.Deploy_Delay_Flat] * (1 + itemValues[(int)Mod_Subclass_Value.Deploy_Delay_Percent]) * itemValues[(int)Mod_Subclass_Value.Deploy_Delay_Scale];
 
         // Cooldown is divided by its modifiers, so larger recharge bonuses shorten it. Flat 10,
-        // PCT 0.25 and PLT 1 give 10 / 1.25 = 8. The divisor stays above 0 only while Recharge_Percent
+        // Percent 0.25 and Scale 1 give 10 / 1.25 = 8. The divisor stays above 0 only while Recharge_Percent
         // is above -1.
         coolDown = itemValues[(int)Mod_Subclass_Value.Recharge_Flat] / ((1 + itemValues[(int)Mod_Subclass_Value.Recharge_Percent]) * itemValues[(int)Mod_Subclass_Value.Recharge_Scale]);
     }

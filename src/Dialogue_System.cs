@@ -465,7 +465,7 @@ public class DialogueSystem : MonoBehaviour
                 currentWinCondition[((int)WinCondition.Kill_X_Stations)] = true;
                 // This repeats on every call after completion. The block below adds the dialogue
                 // and clip only once.
-                if (SPDatabase.current.currentMission == CampainMission.None)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Necessary amount of structures were neutralized, you may extract commander unit near forward base");
@@ -558,7 +558,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Collect_Zone])
             {
                 objText += "\nRecon objective complete";
-                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Space_Mission)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Space_Mission)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Scouting complete, you may extract commander unit near forward base");
@@ -576,7 +576,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Escort])
             {
                 objText += "\nEscort objective complete";
-                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Space_Escort_Mission)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Space_Escort_Mission)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("The vehicle has reached its destination, you may extract commander unit near forward base");
@@ -597,7 +597,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Obelisk])
             {
                 objText += "\nObelisk Activated";
-                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_Oblisk_Mission)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Eternal relic activated, you may extract commander unit near forward base");
@@ -620,7 +620,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Capture_and_hold])
             {
                 objText += "\nRelay Successively defended";
-                if(SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Sand_CAH_Mission)
+                if(SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_CAH_Mission)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Relay Successively defended, you may extract commander unit near forward base");
@@ -639,7 +639,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Kill_SupplyTruck])
             {
                 objText += "\nSupply Chain disrupted.";
-                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Sand_SupplyTruck)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_SupplyTruck)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Supply disrupted, you may extract commander unit near forward base");
@@ -657,7 +657,7 @@ public class DialogueSystem : MonoBehaviour
             else if (currentWinCondition[(int)WinCondition.Survival])
             {
                 objText += "\nSurvived onslaught.";
-                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Sand_Survial)
+                if (SPDatabase.current.currentMission == CampainMission.None || SPDatabase.current.currentMission == CampainMission.Intro_Mission || SPDatabase.current.currentMission == CampainMission.Sand_Survial)
                 {
                     won = true;
                     ReferenceKeeper.current.pickUpPanel.UpdateObjective("Survived, you may extract commander unit near forward base");

@@ -6,11 +6,11 @@ public class MusicToggle : MonoBehaviour
 	{
 		// On means a fixed volume of 0.25, not the earlier slider value.
 		if (s) {
-			SPDatabase.current.musicV = 0.25f;
+			SPDatabase.current.playerSetting.musicV = 0.25f;
 			if (Music.current) 
 				Music.current.bGM.volume = 0.25f;
 		}  else {
-			SPDatabase.current.musicV = 0f;
+			SPDatabase.current.playerSetting.musicV = 0f;
 			if (Music.current) 
 				Music.current.bGM.volume = 0f;
 		}

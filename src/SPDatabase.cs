@@ -200,7 +200,6 @@ public class SPDatabase: MonoBehaviour
 		HullCombinedCompile ();
 		UpdateEmpty ();
 		currentMission = CampainMission.Intro_Mission;
-		campainProgress = CampainMission.Intro_Mission;
 		GameManager.current.missionPresets = new bool[13];
         playerBadges= new int[508];
         CompilePlayerLevel(false);

@@ -4,16 +4,7 @@ namespace UnityEngine
 {
     public class AudioClip : Object
     {
-        float clipLength;
-
-        public AudioClip()
-        {
-        }
-
-        // For the host's placeholder clips: a blank clip of the given length in seconds.
-        public AudioClip(float length) { clipLength = length; }
-
-        public float length { get { return clipLength; } }
+        public float length { get; }
     }
 
     public class AudioListener : Behaviour

@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal static readonly List<GameObject> s_Live = new List<GameObject>(), s_Prefabs = new List<GameObject>();
+        internal static readonly List<GameObject> s_Live = new List<GameObject>();
         internal static readonly List<Collider> s_Colliders = new List<Collider>();
         internal static readonly List<NavMeshAgent> s_Agents = new List<NavMeshAgent>();
         internal static readonly List<(Object, float)> s_Destroys = new List<(Object, float)>();
@@ -22,12 +22,11 @@ namespace UnityEngine
         static readonly Action Nothing = () => { };
         const float Epsilon = 1e-4f;
         internal static int s_LoadedLevel, s_PendingLoad = -1, s_Frame;
-        static bool s_SceneLoaded, s_Deferring, s_InEndOfFrame;
+        static bool s_Deferring, s_InEndOfFrame;
 
-        public static float StepSeconds { get; set; } = 0.02f;
+        public static float StepSeconds { get; } = 0.02f;
 
-        // Every live GameObject, active or not. Objects made before the first scene load (after start-up
-        // or Reset) are prefabs: they get no messages, are not listed here and survive scene loads.
+        // Every live GameObject, active or not.
         public static IEnumerable<GameObject> Objects { get { return s_Live.FindAll(g => !g.m_Destroyed); } }
 
         public static void RegisterScene(int buildIndex, Action build) { s_Scenes[buildIndex] = build; }
@@ -71,15 +70,13 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (List<GameObject> list in new[] { s_Live, s_Prefabs })
-                foreach (GameObject g in list)
-                {
-                    g.m_Destroyed = true;
-                    foreach (Component c in g.m_Components)
-                        c.m_Destroyed = true;
-                }
+            foreach (GameObject g in s_Live)
+            {
+                g.m_Destroyed = true;
+                foreach (Component c in g.m_Components)
+                    c.m_Destroyed = true;
+            }
             s_Live.Clear();
-            s_Prefabs.Clear();
             s_Colliders.Clear();
             s_Agents.Clear();
             s_Destroys.Clear();
@@ -89,7 +86,7 @@ namespace UnityEngine
             s_Scenes.Clear();
             s_LoadedLevel = s_Frame = 0;
             s_PendingLoad = -1;
-            s_SceneLoaded = s_Deferring = s_InEndOfFrame = false;
+            s_Deferring = s_InEndOfFrame = false;
             Time.s_TimeD = Time.s_UnscaledD = 0.0;
             Time.Advance(0.0, 0.0);
             Time.s_Scale = 1f;
@@ -121,7 +118,7 @@ namespace UnityEngine
             RunRoutines();
             RunInvokes();
             foreach (NavMeshAgent a in s_Agents.ToArray())
-                if (!a.m_Destroyed && a.enabled && a.m_GameObject.m_Live && a.m_GameObject.activeInHierarchy)
+                if (!a.m_Destroyed && a.enabled && a.m_GameObject.activeInHierarchy)
                     a.Move(Time.s_Delta);
             s_InEndOfFrame = true;
             RunRoutines();
@@ -150,11 +147,7 @@ namespace UnityEngine
             s_Agents.RemoveAll(a => a.m_Destroyed);
         }
 
-        internal static bool Register(GameObject g)
-        {
-            (s_SceneLoaded ? s_Live : s_Prefabs).Add(g);
-            return s_SceneLoaded;
-        }
+        internal static void Register(GameObject g) { s_Live.Add(g); }
 
         // Every root not kept by DontDestroyOnLoad goes; the builder's objects wake once it has set them all up.
         static void Load(int index)
@@ -166,9 +159,9 @@ namespace UnityEngine
             }
             foreach (GameObject g in s_Live.ToArray())
                 if (!g.m_Destroyed && g.transform.m_Parent is null && !g.m_Kept)
-                    Kill(g, true);
+                    Kill(g);
             s_LoadedLevel = index;
-            s_SceneLoaded = s_Deferring = true;
+            s_Deferring = true;
             try
             {
                 build();
@@ -197,7 +190,7 @@ namespace UnityEngine
         // active, OnEnable/OnDisable when the effective enabled state changes; coroutines end when inactive.
         internal static void Sync(GameObject g)
         {
-            if (s_Deferring || !g.m_Live)
+            if (s_Deferring)
                 return;
             var list = new List<Component>();
             Gather(g, list);
@@ -214,7 +207,7 @@ namespace UnityEngine
 
         internal static void Sync(Component c)
         {
-            if (s_Deferring || !(c is MonoBehaviour b) || b.m_Destroyed || !b.m_GameObject.m_Live)
+            if (s_Deferring || !(c is MonoBehaviour b) || b.m_Destroyed)
                 return;
             GameObject g = b.m_GameObject;
             if (!b.m_Awoken && g.activeInHierarchy)
@@ -232,29 +225,23 @@ namespace UnityEngine
                 b.StopAllCoroutines();
         }
 
-        internal static void Kill(Object o, bool messages)
+        internal static void Kill(Object o)
         {
             if (o is null || o.m_Destroyed || o is Transform)
                 return;
             if (o is GameObject g)
             {
                 g.m_Dying = true;
-                if (messages)
-                    Sync(g);
+                Sync(g);
                 g.transform.m_Parent?.m_Children.Remove(g.transform);
-                Finish(g, messages);
+                Finish(g);
             }
             else if (o is Component c)
             {
-                if (messages && c is MonoBehaviour b && b.m_GameObject.m_Live)
+                if (c is MonoBehaviour b && b.m_OnEnabled)
                 {
-                    if (b.m_OnEnabled)
-                    {
-                        b.m_OnEnabled = false;
-                        Send(b, "OnDisable");
-                    }
-                    if (b.m_Awoken)
-                        Send(b, "OnDestroy");
+                    b.m_OnEnabled = false;
+                    Send(b, "OnDisable");
                 }
                 c.m_GameObject.m_Components.Remove(c);
                 End(c);
@@ -263,16 +250,12 @@ namespace UnityEngine
                 o.m_Destroyed = true;
         }
 
-        static void Finish(GameObject g, bool messages)
+        static void Finish(GameObject g)
         {
             foreach (Transform t in g.transform.m_Children.ToArray())
-                Finish(t.m_GameObject, messages);
+                Finish(t.m_GameObject);
             foreach (Component c in g.m_Components.ToArray())
-            {
-                if (messages && c is MonoBehaviour b && b.m_Awoken && g.m_Live)
-                    Send(b, "OnDestroy");
                 End(c);
-            }
             g.m_Destroyed = true;
         }
 
@@ -292,7 +275,7 @@ namespace UnityEngine
                     return;
                 s_Destroys.RemoveAll(d => d.Item2 <= Time.s_Time + Epsilon);
                 foreach ((Object o, float _) in due)
-                    Kill(o, true);
+                    Kill(o);
             }
         }
 
@@ -364,7 +347,7 @@ namespace UnityEngine
         {
             if (routine == null)
                 return null;
-            if (!b.m_GameObject.m_Live || !b.m_GameObject.activeInHierarchy)
+            if (!b.m_GameObject.activeInHierarchy)
             {
                 Console.Error.WriteLine("Coroutine couldn't be started because the game object '" + b.name + "' is inactive!");
                 return null;

@@ -7,7 +7,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_Components = new List<Component>();
-        internal bool m_ActiveSelf = true, m_Kept, m_Live, m_Dying;
+        internal bool m_ActiveSelf = true, m_Kept, m_Dying;
 
         public GameObject(string name) : this(name, false)
         {
@@ -17,7 +17,7 @@ namespace UnityEngine
         {
             m_Name = name;
             Attach(rect ? new RectTransform() : new Transform());
-            m_Live = Engine.Register(this);
+            Engine.Register(this);
         }
 
         public string tag { get; set; } = "Untagged";

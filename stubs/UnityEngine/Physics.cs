@@ -13,7 +13,7 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
 
-        internal bool InWorld { get { return !m_Destroyed && enabled && m_GameObject.m_Live && m_GameObject.activeInHierarchy; } }
+        internal bool InWorld { get { return !m_Destroyed && enabled && m_GameObject.activeInHierarchy; } }
 
         internal virtual Shape GetShape() { return Shape.Sphere(transform.position, 0f); }
     }
@@ -33,13 +33,12 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
 
         internal override Shape GetShape()
         {
             Vector3 s = transform.lossyScale;
-            return Shape.Box(transform.TransformPoint(center), transform.rotation,
+            return Shape.Box(transform.position, transform.rotation,
                 new Vector3(Math.Abs(size.x * s.x), Math.Abs(size.y * s.y), Math.Abs(size.z * s.z)) * 0.5f);
         }
     }

@@ -26,7 +26,6 @@ namespace UnityEngine.UI
         readonly List<Action<T>> calls = new List<Action<T>>();
 
         public void AddListener(Action<T> call) { calls.Add(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
 
         public void Invoke(T arg)
         {
@@ -79,7 +78,6 @@ namespace UnityEngine.UI
             readonly List<Action> calls = new List<Action>();
 
             public void AddListener(Action call) { calls.Add(call); }
-            public void RemoveAllListeners() { calls.Clear(); }
 
             public void Invoke()
             {

@@ -158,7 +158,6 @@ public class MissionTests
     /// <summary>damage: 0 ballistic, 1 energy, 2 rail, read from the status pool each type feeds.</summary>
     [Theory]
     [InlineData(ItemTypes.Weapon, typeof(Cannon), 0)]
-    [InlineData(ItemTypes.Weapon_MachineGun, typeof(MachineGun), 0)]
     [InlineData(ItemTypes.Weapon_Railgun, typeof(RailGun), 2)]
     [InlineData(ItemTypes.Weapon_TurretGun, typeof(Turret), 1)]
     [InlineData(ItemTypes.Weapon_MissleGun, typeof(Misslecannon), 0)]

@@ -180,7 +180,7 @@ public class MissionTypeTests
         DriveTo(new Vector3(0f, 0f, 22f), 2f);
         Assert.Contains("Q to use ability", Commands.Screen());
         Assert.True(ReferenceKeeper.current.abilities[0].gameObject.activeSelf);
-        Assert.NotNull(StartUpHelp.abilityHelp);
+        Assert.True(StartUpHelp.abilityHelp);
         DriveTo(new Vector3(0f, 0f, 34f), 2f);
         Assert.Contains("E to deploy units", Commands.Screen());
         Assert.True(ReferenceKeeper.current.deploymentButtons[0].gameObject.activeSelf);

@@ -87,6 +87,8 @@ public class SettingsTests
         var s = Db.playerSetting;
         Assert.Equal((2, true, 0.5f, 0.25f, true), (s.textureLimit, s.contrastEnhance, s.soundV, s.musicV, s.fPS));
         Assert.Equal((2, 0.5f, true), (QualitySettings.masterTextureLimit, AudioListener.volume, Db.GetComponent<HUDFPS>().enabled));
+        Click("Back");
+        Engine.Run(1f);
         Click("CloseSettings");
         Click("SkillTreeButton");
         Click("ExitSkillTree");
@@ -101,6 +103,8 @@ public class SettingsTests
         Assert.True(Find("ContrastToggle").GetComponent<Toggle>().isOn);
         Click("GameplayTab");
         Assert.True(Db.GetComponent<HUDFPS>().enabled);
+        Click("Back");
+        Engine.Run(1f);
         Click("CloseSettings");
         Click("Map Intro_Mission");
         Click("Map Intro_Mission");

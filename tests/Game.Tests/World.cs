@@ -32,9 +32,7 @@ public static class World
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", saveFolder ?? NewSaveFolder());
         Engine.Reset();
         UnityEngine.Random.InitState(7);
-        Scenes.Register();
-        Engine.LoadScene(0);
-        Engine.Step();
+        Program.Start();
     }
 
     /// <summary>The two left clicks of the title screen, with the sequence played between them.</summary>
