@@ -57,7 +57,7 @@ public static class MissionTypes
         }
     }
 
-    /// <summary>The prefabs only these objects call on: the obelisk's spawn, the supply truck, the capture marker, the Union's strike.</summary>
+    /// <summary>The prefabs only these objects call on: the obelisk's spawn, the supply truck, the capture marker.</summary>
     static GameObject Registry(GameObjectList list)
     {
         var spawn = Prefabs.Body<ObliskSpawn>("Unit_V_ObeliskSpawn", Prefabs.Holder, false, ItemTypes.Unit_V_ObeliskSpawn, 600, 200, 10, 1.2f);
@@ -69,12 +69,6 @@ public static class MissionTypes
         truck.GetComponent<NavMeshAgent>().speed = 5f;
         list.units = list.units.Concat(new WorldObject[] { spawn, truck }).ToArray();
         list.bigMarker = Obj("BigMarker", Prefabs.Holder);
-        // UnionCore.OrbialStrike instantiates abilities[0] and starts its beam: an active orbital strike.
-        var strike = Object.Instantiate(list.abEffects.First(e => e.abilityName == ItemTypes.Oribital_Strike).abilityEffect);
-        strike.name = "UnionOrbitalStrike";
-        strike.transform.SetParent(Prefabs.Holder, false);
-        strike.SetActive(true);
-        list.abilities[0] = strike;
         return spawn.gameObject;
     }
 

@@ -317,7 +317,9 @@ public static class Prefabs
         list.shieldFX = Obj("ShieldFX", holder);
         Add<MeshRenderer>(list.shieldFX);
         list.pickUp = PickUp();
-        list.abilities = new[] { Obj("AbilityFX", holder, false), Obj("RechargeFX", holder, false) };
+        // UnionCore.OrbialStrike instantiates abilities[0] and starts its beam: an active orbital strike.
+        list.abilities = new[] { Orbital(), Obj("RechargeFX", holder, false) };
+        list.abilities[0].SetActive(true);
         list.abEffects = new[]
         {
             new AbilityEffects { abilityName = ItemTypes.Oribital_Strike, abilityEffect = Orbital() },

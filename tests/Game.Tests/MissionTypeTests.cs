@@ -224,7 +224,7 @@ public class MissionTypeTests
         while (core.hitPoints >= 1500f)
             Hit(core, 200f);
         Engine.Step();
-        Assert.Contains(Engine.Objects, g => g.name == "UnionOrbitalStrike(Clone)" && g.activeInHierarchy);
+        Assert.Contains(Engine.Objects, g => g.name == "OrbitalStrike(Clone)" && g.activeInHierarchy);
 
         Kill(DefBase.current);
         Assert.True(Dialogue.won);
