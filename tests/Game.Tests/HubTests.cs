@@ -10,17 +10,6 @@ public class HubTests
 {
     static SPDatabase Db { get { return SPDatabase.current; } }
 
-    /// <summary>A new player's start, then the abort back to the hub; before sets what earlier play left.</summary>
-    static void Hub(Action<SPDatabase> before = null, string folder = null)
-    {
-        World.Start(folder);
-        World.PassTitle();
-        if (before != null)
-            before(Db);
-        Application.LoadLevel(1);
-        Engine.Run(3f);
-    }
-
     /// <summary>What GameManager.ExtractionComplete leaves after a won mission with its first objective met, then the hub.</summary>
     static void Won(int danger, float killExp, params Badge[] badges)
     {
@@ -180,8 +169,7 @@ public class HubTests
         Assert.Equal((1, CampainMission.Space_Mission), (Db.dangerLevel, Db.currentMission));
         Assert.Equal(129, GameManager.current.mapValues.Length);
         Assert.NotNull(Find("LoadingImage"));
-        for (int i = 0; i < 500 && Application.loadedLevel == 1; i++)
-            Engine.Step();
+        Leave(1);
         Assert.Equal((int)MapTypes.S_Scout, Application.loadedLevel);
     }
 

@@ -12,17 +12,12 @@ public class MissionTypeTests
     /// <summary>The hub with the campaign at progress, then the two clicks on the slot picked (its map changed first, as a decree would).</summary>
     static void FromHub(CampainMission progress, Func<MapSlot, bool> pick, Action<BaseMap> change = null)
     {
-        World.Start();
-        World.PassTitle();
-        SPDatabase.current.campainProgress = progress;
-        Application.LoadLevel(1);
-        Engine.Run(3f);
+        Hub(db => db.campainProgress = progress);
         var slot = Engine.Objects.Select(g => g.GetComponent<MapSlot>()).First(s => s != null && pick(s));
         change?.Invoke(slot.thisMap);
         Commands.Run("click " + slot.name);
         Commands.Run("click " + slot.name);
-        for (int i = 0; i < 100 && Application.loadedLevel != (int)slot.thisMap.mapType; i++)
-            Engine.Step();
+        Leave(1);
         Engine.Run(6f);
     }
 

@@ -9,28 +9,13 @@ public class SettingsTests
 {
     static SPDatabase Db { get { return SPDatabase.current; } }
 
-    /// <summary>A start on the folder, the title passed, then the hub (a saved game loads it; a new one goes by the intro).</summary>
-    static void Hub(string folder = null)
-    {
-        World.Start(folder);
-        World.PassTitle();
-        if (Application.loadedLevel != 1)
-            Application.LoadLevel(1);
-        Engine.Run(3f);
-    }
-
     /// <summary>The campaign's Space_Mission launched from the hub map, with both bases dropped and the HUD up.</summary>
     static void Mission()
     {
-        World.Start();
-        World.PassTitle();
-        Db.campainProgress = CampainMission.Space_Mission;
-        Application.LoadLevel(1);
-        Engine.Run(3f);
+        Hub(db => db.campainProgress = CampainMission.Space_Mission);
         Click("Map Space_Mission");
         Click("Map Space_Mission");
-        for (int i = 0; i < 500 && Application.loadedLevel == 1; i++)
-            Engine.Step();
+        Leave(1);
         Engine.Run(8f);
     }
 
@@ -74,7 +59,7 @@ public class SettingsTests
     public void ControlsChangeAndApplyTheirSettingsAndTheNextSaveKeepsThemAcrossARestart()
     {
         string folder = World.NewSaveFolder();
-        Hub(folder);
+        Hub(null, folder);
         Open();
         Click("Texture 0");
         Click("Texture 2");
@@ -96,7 +81,7 @@ public class SettingsTests
         // A new process: the engine's settings start over.
         QualitySettings.masterTextureLimit = 0;
         AudioListener.volume = 1f;
-        Hub(folder);
+        Hub(null, folder);
         Assert.Equal(2, QualitySettings.masterTextureLimit);
         Open();
         Assert.Equal(0.5f, AudioListener.volume);
@@ -108,8 +93,7 @@ public class SettingsTests
         Click("CloseSettings");
         Click("Map Intro_Mission");
         Click("Map Intro_Mission");
-        for (int i = 0; i < 500 && Application.loadedLevel == 1; i++)
-            Engine.Step();
+        Leave(1);
         Engine.Run(1f);
         Assert.Equal(0.25f, Music.current.bGM.volume);
         Assert.True(MainCam.current.contrast.enabled);

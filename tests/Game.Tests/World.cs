@@ -51,7 +51,23 @@ public static class World
         Commands.Run("leftclick");
         Engine.Run(30f);
         Commands.Run("leftclick");
-        for (int i = 0; i < 2000 && Application.loadedLevel != 2; i++)
+        Leave(0);
+    }
+
+    /// <summary>A start on the folder, the title passed, what earlier play left (before), then the hub loaded.</summary>
+    public static void Hub(Action<SPDatabase> before = null, string folder = null)
+    {
+        Start(folder);
+        PassTitle();
+        before?.Invoke(SPDatabase.current);
+        Application.LoadLevel(1);
+        Engine.Run(3f);
+    }
+
+    /// <summary>Frames until the scene that is loaded now has given way to the next.</summary>
+    public static void Leave(int level)
+    {
+        for (int i = 0; i < 2000 && Application.loadedLevel == level; i++)
             Engine.Step();
     }
 
