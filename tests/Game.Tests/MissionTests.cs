@@ -337,6 +337,39 @@ public class MissionTests
         Assert.False(SPDatabase.current.generateLoot);
         Assert.Equal(1f, Time.timeScale);
     }
+
+    [Fact]
+    public void DialogueNoticesTheObjectiveNoticeAndTheExtractionTimerShowAsTheIntroDrivesThem()
+    {
+        Intro();
+        Engine.Run(5.5f);
+        // The commander's drop opens the campaign's first line: in the window, portrait left, and kept in the log in its colour.
+        Assert.Contains("DialogueText: [Intro]", Commands.Screen());
+        Assert.True(DialogueWindow.current.leftIcon.activeSelf);
+        var record = Engine.Objects.Select(g => g.GetComponent<DialogueRecord>()).Single(r => r != null && r.transform.parent == ReferenceKeeper.current.dialogueLogs.transform);
+        Assert.Equal(("[Intro]", true, Color.green), (record.text.text, record.imageLeft.enabled, record.text.color));
+        Engine.Run(3f);
+        Assert.Null(Find("DialogueWindow"));
+        // A station woken by the commander's approach: a notice, also logged, and its own line.
+        DriveTo(Station(0).transform.position, 28f);
+        Engine.Run(2f);
+        Assert.Matches("Notice\\d: Enemy station has activated defense protocol!(.|\n)*DialogueText: \\[towerRangeActivation]", Commands.Screen());
+        Assert.Contains(Engine.Objects, g => g.transform.parent == ReferenceKeeper.current.noticeLogs.transform && g.GetComponent<UnityEngine.UI.Text>().text == "Enemy station has activated defense protocol!");
+        // The objective met: the completion line interrupts the station's, and the pick-up panel tells it.
+        for (int i = 0; i < 5; i++)
+            Hit(Station(i), 1e6f);
+        Assert.Contains("PickUpTitle: Main Objective Completed\nPickUpBody: Necessary amount of structures were neutralized", Commands.Screen());
+        Assert.Contains("DialogueText: [campain0Complete]", Commands.Screen());
+        // Extraction begun: its line, and a green timer counting down from the extraction time.
+        DriveTo(ForwardBase.current.transform.position, 10f);
+        Click("RetreatButton");
+        Engine.Run(1f);
+        Assert.Matches("DialogueText: \\[beginExtraction]\n(.|\n)*Symbol: E\nTime: " + (GameManager.current.ComputeExtractionTime() - 1f), Commands.Screen());
+        var slot = Find("GreenTimer(Clone)").GetComponent<TimerSlot>();
+        float left = slot.remainingTime;
+        Engine.Run(10f);
+        Assert.Equal(left - 10f, float.Parse(slot.timeText.text, System.Globalization.CultureInfo.InvariantCulture), 1);
+    }
 }
 
 /// <summary>The rules that combat rests on, on a station of the intro mission.</summary>
