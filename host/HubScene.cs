@@ -179,7 +179,8 @@ public static class HubScene
         Pointer(Engine.Objects.First(g => g.name == name && g.activeInHierarchy));
     }
 
-    /// <summary>The pointer enter (or exit) trigger of each kind of hub object, prefab copies included.</summary>
+    /// <summary>The pointer enter (or exit) trigger of each kind of hub object, prefab copies included; the
+    /// badges, the loot and the mission's objects have MouseOverDescriptions and MouseOverCancel.</summary>
     static void Hover(GameObject go, bool enter)
     {
         Component c;
@@ -193,8 +194,9 @@ public static class HubScene
         else if ((c = go.GetComponent<RecycleItem>()) != null) { if (!enter) ((RecycleItem)c).CancelSelect(); }
         else if ((c = go.GetComponent<ResetButton>()) != null) { if (!enter) ((ResetButton)c).CancelSelect(); }
         else if ((c = go.GetComponent<FullWipe>()) != null) { if (!enter) ((FullWipe)c).CancelSelect(); }
-        else if ((c = go.GetComponent<BadgeSlot>()) != null) { if (enter) ((BadgeSlot)c).MouseOverDescriptions(); else ((BadgeSlot)c).MouseOverCancel(); }
-        else if ((c = go.GetComponent<LootItemSlot>()) != null) { if (enter) ((LootItemSlot)c).MouseOverDescriptions(); else ((LootItemSlot)c).MouseOverCancel(); }
+        else
+            foreach (MonoBehaviour m in go.GetComponentsInChildren<MonoBehaviour>().Where(m => m.gameObject == go))
+                m.GetType().GetMethod(enter ? "MouseOverDescriptions" : "MouseOverCancel", Type.EmptyTypes)?.Invoke(m, null);
     }
 
     /// <summary>A button on the object: a click moves the pointer onto it, then calls the handler.</summary>

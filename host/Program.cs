@@ -84,6 +84,13 @@ public static class Commands
                 Engine.HoldKey(KeyOf(arg), w[0] == "keydown");
                 Engine.Step();
                 return "ok";
+            case "hover":
+                var go = Engine.Objects.FirstOrDefault(g => g.name == arg && g.activeInHierarchy);
+                if (go == null)
+                    return "no active object named " + arg;
+                HubScene.Pointer(go);
+                Engine.Step();
+                return "ok";
             case "screen":
                 return Screen();
             case "buttons":

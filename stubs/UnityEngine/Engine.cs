@@ -112,8 +112,9 @@ namespace UnityEngine
                         b.StartCoroutine(e);
                 }
             Physics.Triggers();
-            foreach (MonoBehaviour b in Behaviours())
-                if (b.m_OnEnabled && !b.m_Destroyed && b.m_Started)
+            // A script enabled during this pass gets its first Update in the next frame.
+            foreach (MonoBehaviour b in Behaviours().FindAll(b => b.m_OnEnabled && !b.m_Destroyed && b.m_Started))
+                if (b.m_OnEnabled && !b.m_Destroyed)
                     CallUpdate(b);
             RunRoutines();
             RunInvokes();

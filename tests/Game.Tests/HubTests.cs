@@ -249,7 +249,7 @@ public class HubTests
         Click("BadgeButton");
         Engine.Run(1.5f);
         Assert.Equal("3", Text("Badge Count"));
-        HubScene.Pointer(Engine.Objects.First(g => g.activeInHierarchy && g.GetComponent<BadgeSlot>() != null));
+        Assert.Equal("ok", Commands.Run("hover BadgeSlot(Clone)"));
         Assert.Equal("Killed_Boss", Text("SmallToolTip Title"));
         Assert.StartsWith("Killed Boss\n\nDecree of Insight + ", Text("SmallToolTip Text"));
         Commands.Run("leftclick");

@@ -273,6 +273,10 @@ public class MissionTests
         Assert.Equal(0, DialogueSystem.current.recallCharges);
         Commands.Run("key Map");
         Assert.False(GameManager.paused);
+        Commands.Run("key Map");
+        Assert.True(GameManager.paused);
+        Commands.Run("key Map");
+        Assert.False(GameManager.paused);
         Engine.Run(16f);
         Assert.InRange((mb.transform.position - Station(1).transform.position).magnitude, 0f, 9f);
 
