@@ -181,6 +181,7 @@ public class ItemDatabase : MonoBehaviour {
                 LootInfoPanel.current.chaos.SetActive(true);
                 LootInfoPanel.current.chaos.GetComponentInChildren<Text>().text = decreeChaosRewarded.ToString();
             }
+            OutofLevelCanvas.current.UpdateDecreeDisplay();
 
             //reset generateLoot flag
             SPDatabase.current.generateLoot = false;

@@ -36,7 +36,7 @@ public class PowerZoneBomb : Bomb
 	IEnumerator RapidDrops()
 	{
 		// The spawn list is cycled with a modulo; an empty list would throw here.
-		List<ItemTypes> spawns = AI.current.GenerateSpawnList(AI.current.unlockedTier + 5);   
+		List<ItemTypes> spawns = new List<ItemTypes>(AI.current.GenerateSpawnList(AI.current.unlockedTier + 5));   
 		int i = 0;
 		while (dropcount > 0)
 		{ 

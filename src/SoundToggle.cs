@@ -5,10 +5,10 @@ public class SoundToggle : MonoBehaviour {
 	//toggle sound on and off
 	public void SoundT (bool s){
 		if (s) {
-			SPDatabase.current.soundV = 1;
+			SPDatabase.current.playerSetting.soundV = 1;
 			AudioListener.volume = 1;
 		} else {
-			SPDatabase.current.soundV = 0;
+			SPDatabase.current.playerSetting.soundV = 0;
 			AudioListener.volume = 0;
 		}
 	}

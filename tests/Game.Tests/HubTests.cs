@@ -204,6 +204,7 @@ public class HubTests
         Assert.Equal((490f, 3, 190f), (Db.playerExp, Db.playerLevel, Db.currentLevelExp));
         Assert.Equal("Objective Completed: 1\nKill Exp Bonus: 40\nTotal Exp Gained: 490", Text("Loot Summary"));
         Assert.Equal("2", Text("Loot Insight Count"));
+        Assert.Equal("22", Text("Decrees Insight"));
         Assert.Equal("LV 3", Text("Exp Level"));
         Assert.Equal(2, Find("Loot Badges").transform.childCount);
         Assert.False(Db.generateLoot);

@@ -288,6 +288,25 @@ public class MissionTests
     }
 
     [Fact]
+    public void APowerZoneBombDropsItsUnitsWhileWavesAreGeneratedThenDies()
+    {
+        Intro();
+        Engine.Run(6f);
+        typeof(AI).GetMethod("DropBomb", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(AI.current, new object[] { ItemTypes.Bomb_PowerZone, 5f });
+        var bomb = Engine.Objects.Select(g => g.GetComponent<PowerZoneBomb>()).Single(b => b != null && b.taken);
+        Engine.Run(6f);
+        bomb.hitPoints = 1e9f;    // the commander's guns would kill it before its drops end
+        for (int i = 0; i < 40; i++)
+        {
+            AI.current.GenerateSpawnList(0);
+            Engine.Run(1f);
+        }
+        Assert.False(bomb.gameObject.activeInHierarchy);
+        Assert.False(bomb.powerZone.gameObject.activeInHierarchy);
+    }
+
+    [Fact]
     public void WithTheObjectiveMetExtractionNearTheForwardBaseReturnsToTheHubWithLoot()
     {
         Intro();

@@ -65,6 +65,8 @@ public class SettingsTests
         Click("Texture 2");
         Click("ContrastToggle");
         Click("AudioTab");
+        Click("SoundToggle");
+        Assert.Equal((0f, 0f), (Db.playerSetting.soundV, AudioListener.volume));
         Click("MasterVolume 0.5");
         Click("BGM 0.25");
         Click("GameplayTab");
