@@ -173,12 +173,6 @@ public static class HubScene
             Hover(go, true);
     }
 
-    /// <summary>The pointer moves onto the active object NAME.</summary>
-    public static void Pointer(string name)
-    {
-        Pointer(Engine.Objects.First(g => g.name == name && g.activeInHierarchy));
-    }
-
     /// <summary>The pointer enter (or exit) trigger of each kind of hub object, prefab copies included; the
     /// badges, the loot and the mission's objects have MouseOverDescriptions and MouseOverCancel.</summary>
     static void Hover(GameObject go, bool enter)

@@ -42,7 +42,7 @@ public class HubTests
             db.items.Add(new BaseItem(4) { slotLinked = true, linkedSlot = 5 });
         });
         var starter = Db.items[0];
-        HubScene.Pointer("Bag 4");
+        Assert.Equal("ok", Commands.Run("hover Bag 4"));
         Assert.Equal(Db.items[4].itemName, Text("ToolTip Title"));
         Assert.StartsWith("Power Cost: ", Text("ToolTip Stats"));
 
@@ -187,7 +187,7 @@ public class HubTests
         Twice("Obedience");
         Twice("Betrayal");
         Assert.Equal(new[] { 19, 19, 19, 20 }, Decrees());
-        HubScene.Pointer("Map Intro_Mission");
+        Assert.Equal("ok", Commands.Run("hover Map Intro_Mission"));
         Assert.StartsWith("ThreatLv: 6", Text("MapToolTip Stats"));
     }
 
