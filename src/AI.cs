@@ -413,7 +413,7 @@ public class AI : Player
             case AIEvents.AttackWave_Beacon:
                 aIResource -= 1;
                 ReferenceKeeper.current.timerManager.AddTimer(20f, faction, act);
-                Invoke("SpawnWave", 20f);
+                Invoke("SpawnBeaconWave", 20f);
                 break;
             case AIEvents.AttackWave_Tide:
                 aIResource -= 1;
@@ -927,7 +927,7 @@ public class AI : Player
             wO.self.SetParent(units.self);
             wO.player = this;
             wO.baseMod = values;
-            wO.baseBool = bools;
+            wO.baseBool = (bool[])bools.Clone();
             spawned.Add(wO);
             wO.DeployWithDelay(delay);
         }

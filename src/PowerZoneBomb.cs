@@ -40,7 +40,7 @@ public class PowerZoneBomb : Bomb
 		int i = 0;
 		while (dropcount > 0)
 		{ 
-			WorldObject newUnit = AI.current.AddUnitWithDelay(spawns[i], RTS.ResourceManager.GenerateSpawnPoint(self.position, 30f), Quaternion.identity, 1f, GameManager.current.mapValues, GameManager.current.mapBools);
+			WorldObject newUnit = AI.current.AddUnitWithDelay(spawns[i], RTS.ResourceManager.GenerateSpawnPoint(self.position, 30f), Quaternion.identity, 1f, GameManager.current.mapValues, (bool[])GameManager.current.mapBools.Clone());
 			newUnit.baseBool[39] = true;
 			newUnit.focusTar = MobileBase.current;
 			// Thirty units are dropped, one per wait, and the bomb dies when the drops are done.

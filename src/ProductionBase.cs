@@ -140,10 +140,8 @@ public class ProductionBase : Building {
             guardian.self.localPosition = self.position + Vector3.back * 4;
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
-            guardian.baseBool = GameManager.current.mapBools;
+            guardian.baseBool = (bool[])GameManager.current.mapBools.Clone();
             guardian.player = player;
-            // The guardian's baseBool is the shared map array, so setting entry 39 here also sets
-            // it for every object using mapBools.
             guardian.baseBool[39] = true;
             guardian.FocusTarget(MobileBase.current);
             guardian.DeployWithDelay(5);
@@ -155,7 +153,7 @@ public class ProductionBase : Building {
             guardian.self.localPosition = self.position + Vector3.back * 4;
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
-            guardian.baseBool = GameManager.current.mapBools;
+            guardian.baseBool = (bool[])GameManager.current.mapBools.Clone();
             guardian.player = player;
             guardian.baseBool[39] = true;
             guardian.FocusTarget(MobileBase.current);
@@ -168,7 +166,7 @@ public class ProductionBase : Building {
             guardian.self.localPosition = self.position + Vector3.back * 4;
             guardian.self.SetParent(player.units.self);
             guardian.baseMod = GameManager.current.mapValues;
-            guardian.baseBool = GameManager.current.mapBools;
+            guardian.baseBool = (bool[])GameManager.current.mapBools.Clone();
             guardian.player = player;
             guardian.baseBool[39] = true;
             guardian.FocusTarget(MobileBase.current);
