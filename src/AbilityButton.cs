@@ -13,6 +13,7 @@ public class AbilityButton : CastingButton
 	/// targeting cancels it.
 	/// </summary>
 	public static bool choosingTarget;
+	private static AbilityButton targetingButton;
 	public int buttonNumber;
 	private ItemTypes abilit;
 	public float[] baseMod;
@@ -136,7 +137,7 @@ public class AbilityButton : CastingButton
 		}
 		// Right click, or a left click over UI, cancels targeting; a left click that misses the
 		// ground within 100 units leaves targeting on.
-		if(choosingTarget)
+		if(choosingTarget && targetingButton == this)
 		{
 			if(InputManager.GetMouseButtonDown(1))
 			{
@@ -236,6 +237,7 @@ public class AbilityButton : CastingButton
 			if(this.currentBool[43])  //if ability requires target
 			{
 				UICursor.current.SetCursorState(CursorTypes.Ability00);
+				targetingButton = this;
 				choosingTarget = true;
 			}
 			else
@@ -254,6 +256,7 @@ public class AbilityButton : CastingButton
 			if(this.currentBool[43])  //if ability requires target
 			{
 				UICursor.current.SetCursorState(CursorTypes.Ability00);
+				targetingButton = this;
 				choosingTarget = true;
 			}
 			else
