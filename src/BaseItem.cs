@@ -1047,7 +1047,7 @@ public class BaseItem
 
             for (int i = itemValues.Length - 1; i > 99; i--)
             {
-                itemValues[i] = 1f;
+                itemAbilityValues[i] = 1f;
             }
 
             itemAbilityBools = new bool[65];
