@@ -959,21 +959,21 @@ public partial class BaseSkillPoint {
 				name = "Current HP regeneration+";
 				connectedPoints = new int[] {118};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_LostPercent, 0.006f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_CurrentPercent, 0.006f,ItemManager.allUnits);
 				description = "Regenerate " + PercentConversion(mods[0].magnitude) +" current HP per second";
 				break;
 			case 120:
 				name = "Current HP regeneration+";
 				connectedPoints = new int[] {119};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_LostPercent, 0.006f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_CurrentPercent, 0.006f,ItemManager.allUnits);
 				description = "Regenerate " + PercentConversion(mods[0].magnitude) +" current HP per second";
 				break;
 			case 121:
 				name = "Current HP regeneration+";
 				connectedPoints = new int[] {120};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_LostPercent, 0.006f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.HP_Recov_CurrentPercent, 0.006f,ItemManager.allUnits);
 				description = "Regenerate " + PercentConversion(mods[0].magnitude) +" current HP per second";
 				break;
 			case 122:
@@ -1966,7 +1966,7 @@ public partial class BaseSkillPoint {
 				connectedPoints = new int[] {255};
 				mods = new Modifier[1];
 				// The tag restricts this Damage_Taken_Scale to buildings.
-				mods[0] = new Modifier(Mod_Subclass_Value.Damage_Taken_Scale, 0.08f, new GeneralTags[]{GeneralTags.Building});
+				mods[0] = new Modifier(Mod_Subclass_Value.Damage_Taken_Scale, -0.08f, new GeneralTags[]{GeneralTags.Building});
 				notable = true;
 				break;
 			case 257:
@@ -2633,19 +2633,19 @@ public partial class BaseSkillPoint {
 				name = "Immobilization Efficiency%+";
 				connectedPoints = new int[] {354};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Percent, 0.06f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.Immobilization_Efficiency__Percent, 0.06f,ItemManager.allUnits);
 				break;
 			case 359:
 				name = "Immobilization Efficiency%+";
 				connectedPoints = new int[] {358};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Percent, 0.06f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.Immobilization_Efficiency__Percent, 0.06f,ItemManager.allUnits);
 				break;
 			case 360:
 				name = "Immobilization Efficiency%+";
 				connectedPoints = new int[] {359,353};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Percent, 0.06f,ItemManager.allUnits);
+				mods[0] = new Modifier(Mod_Subclass_Value.Immobilization_Efficiency__Percent, 0.06f,ItemManager.allUnits);
 				break;
 			case 361:
 				name = "Energy DMG+";
