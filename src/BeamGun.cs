@@ -77,7 +77,11 @@ public class BeamGun : Weapons
 
             gunLine.SetPosition(0, gunTip.position);
             if (!target.shielded && !target.deflected)
+            {
                 gunLine.SetPosition(1, target.self.position);
+                if (hitEmit)
+                    hitEmit.position = target.self.position;
+            }
 
             // Each chain point i is drawn at chainTargets[i - 1]. Shielded ones are drawn at their
             // sphere offset, so the beam ends on the shield surface.
