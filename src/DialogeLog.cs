@@ -13,7 +13,7 @@ public class DialogeLog : MonoBehaviour {
 	public void RecordDialogue(Dialogues dialog){
 		// The prefab needs a DialogueRecord component, or the SetRecord call below throws.
 		GameObject newWindows = (GameObject)Object.Instantiate(conponentText);
-		newWindows.transform.SetParent(transform);
+		newWindows.transform.SetParent(transform, false);
 		newWindows.GetComponent<DialogueRecord>().SetRecord(dialog);
 	}
 }
