@@ -60,19 +60,14 @@ public class DualCannon : Weapons
 
     IEnumerator FireLight(WaitForSeconds s)
     {
-        // The flag picks the barrel. It has already been flipped by FireWeapon, which runs
-        // UseWeapon first and then changes it.
-        if (left)
-            fireLight.enabled = true;
-        else
-            fireLight2.enabled = true;
+        // The flag picks the barrel before FireWeapon flips it, so the light that goes on is the
+        // one that goes off.
+        Light l = left ? fireLight : fireLight2;
+        l.enabled = true;
 
         yield return s;
 
-        if (left)
-            fireLight.enabled = false;
-        else
-            fireLight2.enabled = false;
+        l.enabled = false;
     }
 
     protected override void MuzzleEffect()
