@@ -88,6 +88,7 @@ public class Forcefield_Mobile : MonoBehaviour
 		StopAllCoroutines();
 		// Cleared so the next hit can start the routine again.
 		fading = false;
+		curTime = ReactSpeed;
 		shieldRenderer.enabled = false;
 	}
 }
