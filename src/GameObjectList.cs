@@ -397,8 +397,8 @@ public class GameObjectList : MonoBehaviour
                 if (energyBullet.Count < projectileUsers[(int)proj])
                 {
                     // The bound is read again on every pass while Count grows, so this loop adds
-                    // only about half of the gap. For example, 0 pooled and 4 users adds 2.
-                    for (int i = 0; i < projectileUsers[(int)proj] - energyBullet.Count; i++)
+                    // the whole gap. For example, 0 pooled and 4 users adds 4.
+                    while (energyBullet.Count < projectileUsers[(int)proj])
                     {
                         Projectile pro = Instantiate(projectiles[(int)proj]).GetComponent<Projectile>();
                         pro.self = pro.transform;
@@ -410,7 +410,7 @@ public class GameObjectList : MonoBehaviour
             case Projectiles.Ground_Beam:
                 if (groundBeam.Count < projectileUsers[(int)proj])
                 {
-                    for (int i = 0; i < projectileUsers[(int)proj] - groundBeam.Count; i++)
+                    while (groundBeam.Count < projectileUsers[(int)proj])
                     {
                         Projectile pro = Instantiate(projectiles[(int)proj]).GetComponent<Projectile>();
                         pro.self = pro.transform;
@@ -422,7 +422,7 @@ public class GameObjectList : MonoBehaviour
             case Projectiles.Sustained_Orb:
                 if (sustainOrb.Count < projectileUsers[(int)proj])
                 {
-                    for (int i = 0; i < projectileUsers[(int)proj] - sustainOrb.Count; i++)
+                    while (sustainOrb.Count < projectileUsers[(int)proj])
                     {
                         Projectile pro = Instantiate(projectiles[(int)proj]).GetComponent<Projectile>();
                         pro.self = pro.transform;
@@ -434,7 +434,7 @@ public class GameObjectList : MonoBehaviour
             case Projectiles.homing_missle:
                 if (missle.Count < projectileUsers[(int)proj])
                 {
-                    for (int i = 0; i < projectileUsers[(int)proj] - missle.Count; i++)
+                    while (missle.Count < projectileUsers[(int)proj])
                     {
                         Projectile pro = Instantiate(projectiles[(int)proj]).GetComponent<Projectile>();
                         pro.self = pro.transform;
@@ -446,7 +446,7 @@ public class GameObjectList : MonoBehaviour
             case Projectiles.Spike_Projectile:
                 if (spikes.Count < projectileUsers[(int)proj])
                 {
-                    for (int i = 0; i < projectileUsers[(int)proj] - spikes.Count; i++)
+                    while (spikes.Count < projectileUsers[(int)proj])
                     {
                         Projectile pro = Instantiate(projectiles[(int)proj]).GetComponent<Projectile>();
                         pro.self = pro.transform;
