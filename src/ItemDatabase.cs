@@ -835,21 +835,24 @@ public class ItemDatabase : MonoBehaviour {
 
         //-----remove an existing items-----
 
-        //ite.posi/nega cannot be empty at tier 1 or above
+        //ite.posi/nega may hold fewer perks than the tier when an earlier roll added nothing
 
-        int totalWeight = ite.currentTier;
+        int totalWeight = Math.Min(ite.posiSlots.Count, ite.negaSlots.Count);
 
         int randomNumber = Random.Range(0, totalWeight);
 
-        ite.posiSlots.RemoveAt(randomNumber);
-        ite.negaSlots.RemoveAt(randomNumber);
+        if (totalWeight > 0)
+        {
+            ite.posiSlots.RemoveAt(randomNumber);
+            ite.negaSlots.RemoveAt(randomNumber);
+        }
 
         //-----pick a new tier of item-----
 
         float partSum = 0;
 
         //skip the first slot (tier 0), since the an item cannot have an effect at tier 0
-        for (int i = 1; i < ite.currentTier; ++i)
+        for (int i = 1; i <= ite.currentTier; ++i)
         {
             partSum += tierRatio[i];
         }
