@@ -4448,9 +4448,9 @@ public class ItemPerks {
                         discribtion = discribtion + "\nDecrease Deploy Delay by " + Mathf.Abs(bm.magnitude) + " points";
                         break;
                     case Mod_Subclass_Value.Deploy_Delay_Percent:
-                        // Deploy delay always reads "Decrease Deploy Delay by", so Fast Drop
-                        // (-0.25) and delayed Drop (0.25) both print 25.00% with the same verb.
-                        discribtion = discribtion + "\nDecrease Deploy Delay by " + PercentConversion(bm.magnitude);
+                        // Deploy delay picks the verb from the sign, so Fast Drop (-0.25) reads
+                        // "Reduce" and delayed Drop (0.25) reads "Increase", both at 25.00%.
+                        discribtion = discribtion + "\n" + Increase_Decrease(bm.magnitude) + " Deploy Delay by " + PercentConversion(bm.magnitude);
                         break;
                     case Mod_Subclass_Value.Deploy_Delay_Scale:
                         discribtion = discribtion + "\n" + PercentConversion(bm.magnitude) + " " + More_Less(bm.magnitude) + " Deploy Delay";
