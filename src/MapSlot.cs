@@ -14,10 +14,10 @@ public class MapSlot : MonoBehaviour {
 	public bool campain;
 
 	void Awake(){
-		// A slot is the campaign mission only when its campaign value equals current progress.
+		// A slot is the campaign mission only when its campaign value equals current progress other than None.
 		// Later missions are destroyed unless progress is None, and every other slot goes into
 		// mapPool.
-		if (thisMap.campain == SPDatabase.current.campainProgress) {
+		if (thisMap.campain == SPDatabase.current.campainProgress && SPDatabase.current.campainProgress != CampainMission.None) {
 			campain = true;
 		} else {
 			campain = false;
