@@ -263,8 +263,8 @@ public class MissionManager : MonoBehaviour {
 	/// Same as DecreeObedience, but it rerolls the negative slots and spends betrayal.
 	/// </summary>
 	public void DecreeBetrayal(BaseMap ite){
-		// This guard tests the positive slots, not the negative slots that are rerolled.
-		if(ite.posiSlots.Count==0){
+		// This guard tests the negative slots, which are the ones rerolled.
+		if(ite.negaSlots.Count==0){
 			string s = "Error: Nothing to modify";
 			Debug.Log(s);
 			ErrorText.current.ShowError(s);
