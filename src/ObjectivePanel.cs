@@ -83,14 +83,23 @@ public class ObjectivePanel : MenuModule
 			if (revealCount > origin.Length) {
 				construct += origin;
 			} else {
-				// Revealed prefix plus random hex to pad to full length; a 32-character GUID
-				// limits padding to 32, so longer headings would throw.
-				construct += origin.Substring (0, revealCount) + System.Guid.NewGuid ().ToString ("n").Substring (0, maxLength);
+				// Revealed prefix plus random hex to pad to full length; GUIDs are joined as
+				// needed so headings of any length are padded.
+				construct += origin.Substring (0, revealCount) + RandomHex (maxLength);
 			}
 			target.text = construct;
 			yield return null;
 		}
 		target.text = origin;
+	}
+
+	private static string RandomHex (int length)
+	{
+		string hex = string.Empty;
+		while (hex.Length < length) {
+			hex += System.Guid.NewGuid ().ToString ("n");
+		}
+		return hex.Substring (0, length);
 	}
 
 	IEnumerator CountChange ()
