@@ -31,6 +31,7 @@ public class PickUps : MonoBehaviour
 		foreach(Collider col in cols){
 			if(col.CompareTag(Def_Tags.Player)){
 				PickedUp();
+				break;
 			}
 		}
 	}
