@@ -10,9 +10,12 @@ public class PlayerBeacon : MonoBehaviour
 		Collider[] units = Physics.OverlapSphere(transform.position, 3f, GameManager.unitMask);
 		foreach (Collider step in units)
 		{
-			// Every unit found sets psp, but only the Player-tagged one fades in the deploy UI.
-			if(step.CompareTag("Player"))ReferenceKeeper.current.deployStation.FadeIn();
-			step.GetComponentInParent<Player>().psp = transform;
+			// Only the Player-tagged unit sets psp and fades in the deploy UI.
+			if(step.CompareTag("Player"))
+			{
+				ReferenceKeeper.current.deployStation.FadeIn();
+				step.GetComponentInParent<Player>().psp = transform;
+			}
 		}
 	}
 
