@@ -46,6 +46,7 @@ public class QuaterBar : SimpleAnimations
 		targetReuseCounter = unit.reUseCounter;
 		fadingOut = false;
 		gameObject.SetActive (true);
+		StopAllCoroutines ();
 		StartCoroutine (FadeIn ());
 		// Size scales with the collider radius: radius 2 gives a 6 by 6 bar.
 		self.sizeDelta = Vector2.one * unit.sphereColli.radius * 3f;
@@ -83,9 +84,9 @@ public class QuaterBar : SimpleAnimations
 	IEnumerator End ()
 	{
 		// Unlike Close, End also frees the bar for reuse by clearing taken.
+		taken = false;
 		yield return StartCoroutine (FadeOut ());
 		gameObject.SetActive (false);
-		taken = false;
 	}
 
 	IEnumerator FadeIn ()
