@@ -26,18 +26,19 @@ namespace RTS
             NavMeshHit hit;
             for (int n = 0; n < 4; n++)
             {
+                if (n > 0) randomPoint = GetRandomPoint(center, range);
                 if (NavMesh.SamplePosition(randomPoint, out hit, 4.0F, NavMesh.AllAreas))
                     return hit.position;
             }
-            randomPoint = GetRandomPoint(center, range * 4);
             for (int n = 0; n < 4; n++)
             {
+                randomPoint = GetRandomPoint(center, range * 4);
                 if (NavMesh.SamplePosition(randomPoint, out hit, 4.0F, NavMesh.AllAreas))
                     return hit.position;
             }
-            randomPoint = GetRandomPoint(center, range * 16);
             for (int n = 0; n < 4; n++)
             {
+                randomPoint = GetRandomPoint(center, range * 16);
                 if (NavMesh.SamplePosition(randomPoint, out hit, 4.0F, NavMesh.AllAreas))
                     return hit.position;
             }
