@@ -66,6 +66,7 @@ public class SelectFrame : MonoBehaviour
 		frame.color = Color.green;
 
 		StopAllCoroutines();
+		fadingOut = false;
 		StartCoroutine(FadeIn());
 	}
 
