@@ -122,8 +122,8 @@ public class SimpleAnimations : MonoBehaviour {
 		}
 	}
 	IEnumerator P0FadeOut(Elements circle){
-		// Runs only while _P00 is above zero and ends with the element hidden.
-		while (circle.element.material.GetFloat(p00) > 0) {
+		// Runs only while _P00 is below one and ends with the element hidden.
+		while (circle.element.material.GetFloat(p00) < 1) {
 			circle.element.material.SetFloat (p00, Mathf.MoveTowards (circle.element.material.GetFloat (p00), 1, DeltaTime() * 2));
 			yield return null;
 		}
@@ -170,6 +170,7 @@ public class SimpleAnimations : MonoBehaviour {
 			t00 += Time.unscaledDeltaTime;
 			yield return null;
 		}
+		number.text = SPDatabase.current.intCashe[(int)finalNumber];
 	}
 	protected IEnumerator ChargeUp(Image circle){
 		circle.gameObject.SetActive (true);
