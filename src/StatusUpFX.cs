@@ -77,11 +77,11 @@ public class StatusUpFX : MonoBehaviour
                 if (revealCount > k.Length)
                 {
                     // A "n" Guid gives 32 hex digits, used here as scrambled filler.
-                    s += (k + System.Guid.NewGuid().ToString("n").Substring(0, maxLength) + "\n\n");
+                    s += (k + System.Guid.NewGuid().ToString("n").Substring(0, Mathf.Min(maxLength, 32)) + "\n\n");
                 }
                 else
                 {
-                    s += (k.Substring(0, revealCount) + System.Guid.NewGuid().ToString("n").Substring(0, maxLength) + "\n\n");
+                    s += (k.Substring(0, revealCount) + System.Guid.NewGuid().ToString("n").Substring(0, Mathf.Min(maxLength, 32)) + "\n\n");
                 }
             }
             textmesh.text = s;

@@ -345,6 +345,7 @@ namespace UnityEngine
         public static float Sqrt(float f) { return MathF.Sqrt(f); }
         public static float Atan2(float y, float x) { return MathF.Atan2(y, x); }
         public static float Min(float a, float b) { return a < b ? a : b; }
+        public static int Min(int a, int b) { return a < b ? a : b; }
 
         public static float Clamp(float value, float min, float max)
         {
