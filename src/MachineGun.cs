@@ -266,7 +266,7 @@ public class DroneHub : Weapons
             return;
         }
         //no target to attack, try to find one
-        nearbyObjects = RTS.AIDetection.FindNearbyObjects(self.position, weaponRange);
+        nearbyObjects = RTS.AIDetection.FindNearbyObjects(self.position, currentOffense[14]);
         enemyObjects = new List<WorldObject>();
         foreach (WorldObject obj in nearbyObjects)
         {

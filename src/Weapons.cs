@@ -365,7 +365,7 @@ public class Weapons : MonoBehaviour {
 				target = null;
 				if(currentBool[63]){
 					currentPosition = self.position;
-					nearbyObjects = RTS.AIDetection.FindNearbyObjects(currentPosition, weaponRange);
+					nearbyObjects = RTS.AIDetection.FindNearbyObjects(currentPosition, currentOffense[14]);
 					enemyObjects.Clear();
 					foreach(WorldObject wo in nearbyObjects){
 						if(wo.player && wo.player.sides != player.sides){
@@ -415,7 +415,7 @@ public class Weapons : MonoBehaviour {
 		}
 		else if(CanAttack()){
 			currentPosition = self.position;
-			nearbyObjects = RTS.AIDetection.FindNearbyObjects(currentPosition, weaponRange);
+			nearbyObjects = RTS.AIDetection.FindNearbyObjects(currentPosition, currentOffense[14]);
 			enemyObjects.Clear();
 			foreach(WorldObject wo in nearbyObjects){
 				if(wo.player && wo.player.sides != player.sides){
