@@ -320,6 +320,7 @@ public class WorldObject : MonoBehaviour {
         
         // Indices 57 to 64 are the castable ability flags. abilitys and anilityTimer share
         // indices.
+        abilitys.Clear();
         for (int i = 57; i < 65; i++)
         {
             if (currentBool[i])
