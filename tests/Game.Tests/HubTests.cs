@@ -62,7 +62,13 @@ public class HubTests
     [Fact]
     public void ItemDecreesSpendTheirTierPricedCostAndSaveTheItem()
     {
-        Hub(db => { db.campainProgress = CampainMission.Space_Mission; db.items[1].intervenetionRemain = 5; });
+        Hub(db =>
+        {
+            db.campainProgress = CampainMission.Space_Mission;
+            db.items[1].intervenetionRemain = 5;
+            db.items[2].currentTier = 2;
+            db.items[2].intervenetionRemain = 1;
+        });
         var rocket = Db.items[1];
         string save = PlayerPrefs.GetString("save");
         Click("Bag 2");
@@ -76,6 +82,10 @@ public class HubTests
         Twice("Betrayal");
         Assert.Equal(new[] { 15, 16, 16, 16 }, Decrees());
         Assert.Equal((2, 2, 0), (rocket.currentTier, rocket.posiSlots.Count, rocket.intervenetionRemain));
+        var perkless = Db.items[2];    // tier 2, but its rolls added no perk
+        Click("Bag 3");
+        Twice("Chaos");
+        Assert.Equal((12, 1, 1), (Db.decreeChaos, perkless.posiSlots.Count, perkless.negaSlots.Count));
         Assert.Equal("15", Text("Decrees Insight"));
         Assert.NotEqual(save, PlayerPrefs.GetString("save"));
         Twice("Insight");
@@ -174,6 +184,15 @@ public class HubTests
     }
 
     [Fact]
+    public void AfterTheCampaignTwoPoolMapsAreOfferedAndNoneIsTheCampaignMission()
+    {
+        Hub(db => db.campainProgress = CampainMission.None);
+        var shown = Engine.Objects.Where(g => g.activeInHierarchy && g.GetComponent<MapSlot>() != null).ToList();
+        Assert.Equal(2, shown.Count);
+        Assert.All(shown, g => Assert.False(g.GetComponent<MapSlot>().campain));
+    }
+
+    [Fact]
     public void MapDecreesRaiseTheThreatAndTheCampaignMapTellsItsLore()
     {
         Hub();
@@ -187,6 +206,10 @@ public class HubTests
         Twice("Obedience");
         Twice("Betrayal");
         Assert.Equal(new[] { 19, 19, 19, 20 }, Decrees());
+        map.negaSlots.Clear();
+        Twice("Betrayal");
+        Assert.Equal("Error: Nothing to modify", Text("ErrorText"));
+        Assert.Equal(19, Db.decreeBetrayal);
         Assert.Equal("ok", Commands.Run("hover Map Intro_Mission"));
         Assert.StartsWith("ThreatLv: 6", Text("MapToolTip Stats"));
     }

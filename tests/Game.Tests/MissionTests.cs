@@ -217,6 +217,7 @@ public class MissionTests
         }
         Assert.Contains("Enemies are", seen);
         Assert.True(AI.current.objectList.Count > before);
+        Assert.False(GameManager.current.mapBools[38] || GameManager.current.mapBools[39]);    // a wave's orders stay on its own units
 
         float tension = AI.current.defenderPower;
         var station = Station(0);
@@ -244,6 +245,9 @@ public class MissionTests
         var relay = Assert.Single(Human.current.stations);
         Assert.True(relay.gameObject.activeSelf);
         Assert.Equal(2, DialogueSystem.current.recallCharges);
+        AI.current.TrigEvents(AIEvents.AttackWave_Beacon);
+        Engine.Run(21f);
+        Assert.Contains("Enemies are targeting one of our command relays!", Commands.Screen());
     }
 
     [Fact]
@@ -255,6 +259,7 @@ public class MissionTests
         station.Invoke("SummonGardian", 0f);
         Engine.Run(6f);
         Assert.True(Taken(station.player, ItemTypes.Ballistic_Guaridan).Single().gameObject.activeSelf);
+        Assert.False(GameManager.current.mapBools[39]);
     }
 
     [Fact]
@@ -304,6 +309,7 @@ public class MissionTests
         }
         Assert.False(bomb.gameObject.activeInHierarchy);
         Assert.False(bomb.powerZone.gameObject.activeInHierarchy);
+        Assert.False(GameManager.current.mapBools[39]);
     }
 
     [Fact]
