@@ -30,7 +30,7 @@ public class LootToolTip : MonoBehaviour
 		// Example: a rewardMag of 0.25 becomes "25.00%" in the text.
 		string descrip = info.description + "\n\n" + info.rewards.ToString() + " + " + PercentConversion(info.rewardMag);
 		descrip = descrip.Replace("_", " ");
-		// Takes out any "00.00%" text, so a zero reward shows as just the reward name and " + ".
+		// Takes out "00.00%", so a whole reward such as 2 decrees ("200.00%") shows as 2.
 		descrip = descrip.Replace("00.00%", string.Empty);
 		descrption.text = descrip;
 		transform.position = origin.position;
