@@ -22,11 +22,11 @@ namespace RTS
         /// </summary>
         public static Vector3 GenerateSpawnPoint(Vector3 center, float range)
         {
-            Vector3 randomPoint = GetRandomPoint(center, range);
+            Vector3 randomPoint;
             NavMeshHit hit;
             for (int n = 0; n < 4; n++)
             {
-                if (n > 0) randomPoint = GetRandomPoint(center, range);
+                randomPoint = GetRandomPoint(center, range);
                 if (NavMesh.SamplePosition(randomPoint, out hit, 4.0F, NavMesh.AllAreas))
                     return hit.position;
             }
