@@ -4206,19 +4206,19 @@ public partial class BaseSkillPoint {
 				name = "Infantry Ballistic Resist+";
 				connectedPoints = new int[] {604};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
 				break;
 			case 606:
 				name = "Infantry Ballistic Resist+";
 				connectedPoints = new int[] {605};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
 				break;
 			case 607:
 				name = "Infantry Ballistic Resist+";
 				connectedPoints = new int[] {606};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Infantry});
 				break;
 			case 608:
 				name = "Supression Resist%+";
@@ -4250,19 +4250,19 @@ public partial class BaseSkillPoint {
 				name = "Vehicle Ballistic Resist+";
 				connectedPoints = new int[] {604};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
 				break;
 			case 613:
 				name = "Vehicle Ballistic Resist+";
 				connectedPoints = new int[] {612};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
 				break;
 			case 614:
 				name = "Vehicle Ballistic Resist+";
 				connectedPoints = new int[] {613};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Vehicle});
 				break;
 			case 615:
 				name = "Supression Resist%+";
@@ -4294,19 +4294,19 @@ public partial class BaseSkillPoint {
 				name = "Commander Ballistic Resist+";
 				connectedPoints = new int[] {604};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
 				break;
 			case 620:
 				name = "Commander Ballistic Resist+";
 				connectedPoints = new int[] {619};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
 				break;
 			case 621:
 				name = "Commander Ballistic Resist+";
 				connectedPoints = new int[] {620};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Core});
 				break;
 			case 622:
 				name = "Supression Resist%+";
@@ -4338,19 +4338,19 @@ public partial class BaseSkillPoint {
 				name = "Building Ballistic Resist+";
 				connectedPoints = new int[] {604};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
 				break;
 			case 627:
 				name = "Building Ballistic Resist+";
 				connectedPoints = new int[] {626};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
 				break;
 			case 628:
 				name = "Building Ballistic Resist+";
 				connectedPoints = new int[] {627};
 				mods = new Modifier[1];
-				mods[0] = new Modifier(Mod_Subclass_Value.EnergyDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
+				mods[0] = new Modifier(Mod_Subclass_Value.BallisticDMG_Resist_Rating_Flat, 3f, new GeneralTags[]{GeneralTags.Building});
 				break;
 			case 629:
 				name = "Supression Resist%+";

@@ -28,10 +28,6 @@ public class Misslecannon : Weapons
 
         Projectile clone = GameObjectList.current.GetPooledProjectiles(Projectiles.homing_missle);
         clone.SetModifiers(target, currentOffense, offenseBool, weaponOwner, player);
-        if (currentMod[97] > 0)
-        {
-            AddiSpread((int)currentMod[97]);
-        }
         if (currentBool[22])
         {
             clone.chainAttack = true;
@@ -41,6 +37,10 @@ public class Misslecannon : Weapons
         clone.self.rotation = gunTip.rotation;
         clone.straight = true;
         clone.gameObject.SetActive(true);
+        if (currentMod[97] > 0)
+        {
+            AddiSpread((int)currentMod[97]);
+        }
     }
 
     protected void AddiSpread(int adds)

@@ -29,13 +29,13 @@ public class OrbGun : Weapons
         Projectile clone = GameObjectList.current.GetPooledProjectiles(Projectiles.Sustained_Orb);
         clone.SetModifiers(currentOffense, offenseBool, weaponOwner, player);
         clone.ori = this;
+        clone.self.position = gunTip.position;
+        clone.self.rotation = gunTip.rotation;
+        clone.gameObject.SetActive(true);
         if (currentMod[97] > 0)
         {
             AddiSpread((int)currentMod[97]);
         }
-        clone.self.position = gunTip.position;
-        clone.self.rotation = gunTip.rotation;
-        clone.gameObject.SetActive(true);
     }
 
     protected void AddiSpread(int adds)
@@ -44,20 +44,18 @@ public class OrbGun : Weapons
         {
             Projectile clone = GameObjectList.current.GetPooledProjectiles(Projectiles.Sustained_Orb);
             clone.SetModifiers(currentOffense, offenseBool, weaponOwner, player);
-            // This rotation is applied before rotation is set from gunTip, so the gunTip value
-            // replaces it.
-            clone.transform.Rotate(0, (10 + 10 * i), 0);
             clone.ori = this;
             clone.self.position = gunTip.position;
             clone.self.rotation = gunTip.rotation;
+            clone.self.Rotate(0, (10 + 10 * i), 0);
             clone.gameObject.SetActive(true);
 
             Projectile cloneone = GameObjectList.current.GetPooledProjectiles(Projectiles.Sustained_Orb);
             cloneone.SetModifiers(currentOffense, offenseBool, weaponOwner, player);
-            cloneone.transform.Rotate(0, (-10 - 10 * i), 0);
             cloneone.ori = this;
             cloneone.self.position = gunTip.position;
             cloneone.self.rotation = gunTip.rotation;
+            cloneone.self.Rotate(0, (-10 - 10 * i), 0);
             cloneone.gameObject.SetActive(true);
         }
     }

@@ -113,9 +113,6 @@ public class Turret : Weapons
         {
             Projectile flycast = GameObjectList.current.GetPooledProjectiles(Projectiles.basic_projectile);
             flycast.SetModifiers(currentOffense, offenseBool, weaponOwner, player);
-            // This rotation is replaced by the rotation assignment below, so pooled shots leave
-            // along the gun tip's facing.
-            flycast.transform.Rotate(0, 10+10*i, 0);
             if (currentBool[(int)modOf.chain])
             {
                 flycast.chainAttack = true;
@@ -123,10 +120,10 @@ public class Turret : Weapons
             }
             flycast.self.position = gunTip.position;
             flycast.self.rotation = gunTip.rotation;
+            flycast.self.Rotate(0, 10+10*i, 0);
             flycast.gameObject.SetActive(true);
             Projectile flycastton = GameObjectList.current.GetPooledProjectiles(Projectiles.basic_projectile);
             flycastton.SetModifiers(currentOffense, offenseBool, weaponOwner, player);
-            flycastton.transform.Rotate(0, -10 - 10 * i, 0);
             if (currentBool[(int)modOf.chain])
             {
                 flycastton.chainAttack = true;
@@ -134,6 +131,7 @@ public class Turret : Weapons
             }
             flycastton.self.position = gunTip.position;
             flycastton.self.rotation = gunTip.rotation;
+            flycastton.self.Rotate(0, -10 - 10 * i, 0);
             flycastton.gameObject.SetActive(true);
         }
     }

@@ -146,6 +146,9 @@ public class HubTests
         Assert.Equal("Remaining Point:0", Text("RemainSkillPoint"));
         Twice("Skill 5");
         Assert.Equal(new[] { 0, 1 }, Db.currentSkills.Select(s => s.skillPointID));
+        Assert.Equal("ok", Commands.Run("hover Skill 605"));
+        Assert.Equal("Infantry Ballistic Resist+", Text("SmallToolTip Title"));
+        Assert.EndsWith("Infantry Ballistic Resistence by 3 points", Text("SmallToolTip Text"));
         string save = PlayerPrefs.GetString("save");
         Click("ExitSkillTree");
         Assert.NotEqual(save, PlayerPrefs.GetString("save"));

@@ -187,6 +187,26 @@ public class MissionTests
         Assert.All(pools.Select((v, i) => (v, i)), p => Assert.Equal(p.i == damage, p.v > 0f));
     }
 
+    [Theory]
+    [InlineData(ItemTypes.Weapon_TurretGun, 10f)]
+    [InlineData(ItemTypes.Weapon_OrbGun, 10f)]
+    [InlineData(ItemTypes.Weapon_MissleGun, 0f)]    // a missile turns to its target at once
+    public void ASpreadLevelAddsAPairOfShotsTurnedEachWay(ItemTypes type, float turn)
+    {
+        Launch(MapTypes.G_Basekill, 1, () => (SPDatabase.current.weapon[0] = Item(type)).itemValues[(int)Mod_Subclass_Value.Additional_Projectiles] = 1f);
+        MouseOn(MainCam.current.selfCam, Station(0).transform.position);
+        Commands.Run("mousedown 0");
+        Projectile[] shots = { };
+        for (int i = 0; i < 200 && shots.Length == 0; i++)
+        {
+            Engine.Step();
+            shots = Engine.Objects.Select(g => g.GetComponent<Projectile>()).Where(p => p != null && p.gameObject.activeSelf && p.bulletShooter == MobileBase.current).ToArray();
+        }
+        Commands.Run("mouseup 0");
+        var turns = shots.SelectMany((p, i) => shots.Skip(i + 1).Select(q => MathF.Round(Quaternion.Angle(p.transform.rotation, q.transform.rotation)))).OrderBy(a => a);
+        Assert.Equal(new[] { turn, turn, 2f * turn }, turns);
+    }
+
     [Fact]
     public void UnitsFindAndFightEachOtherAndTheDeadGoBackToTheirPools()
     {
